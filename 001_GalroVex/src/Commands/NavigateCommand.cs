@@ -1,0 +1,23 @@
+/*
+ * Forwards Execute to the injected INavigationService, so what Navigate does depends on which
+ * implementation was passed in.
+ */
+using GalroVex.Services;
+
+namespace GalroVex.Commands
+{
+    public class NavigateCommand : CommandBase
+    {
+        private readonly INavigationService _navigationService;
+
+        public NavigateCommand(INavigationService navigationService)
+        {
+            _navigationService = navigationService;
+        }
+
+        public override void Execute(object parameter)
+        {
+            _navigationService.Navigate();
+        }
+    }
+}   

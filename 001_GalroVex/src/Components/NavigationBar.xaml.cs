@@ -1,0 +1,9 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace GalroVex.Components
+{
+    public partial class NavigationBar : UserControl
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Microsoft.VisualBasic.FileIO;
+using Prior.SDK;
+
+namespace GalroVex.Views
+{
+    /// <summary>
+    /// Interaction logic for FocusView.xaml
+    /// </summary>
+    public partial class FocusView : UserControl
+    {
+
+    }
+}

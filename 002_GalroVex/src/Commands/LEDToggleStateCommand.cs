@@ -1,0 +1,78 @@
+using GalroVex.Models;
+using GalroVex.Services;
+using GalroVex.Stores;
+using System;
+
+namespace GalroVex.Commands
+{
+    /// <summary>
+    /// Flips the on/off state of an LED channel, then tells both the controller and LEDService
+    /// about the new state.
+    /// </summary>
+    public class LEDToggleStateCommand : CommandBase
+    {
+        private readonly LEDStore _ledStore;
+        private readonly LEDService _ledOnOffService;
+
+
+
+        public LEDToggleStateCommand(SDK priorSDK, LEDStore ledStore, LEDService ledOnOffService)
+        {
+            _priorSDK = priorSDK;
+            _ledStore = ledStore;
+            _ledOnOffService = ledOnOffService;
+        }
+
+        int ledNumber;
+        bool ledState;
+        public override void Execute(object parameter)
+        {
+            try
+            {
+                ledNumber = (int)parameter;
+                int onString;
+                switch (ledNumber)
+                {
+                    case 1:
+                        {
+                            ledState = !_ledStore.CurrentLED1State;
+                            break;
+                        }
+                    case 2:
+                        {
+                            ledState = !_ledStore.CurrentLED2State;
+                            break;
+                        }
+                    case 3:
+                    case 4:
+                    case 5:
+                    case 6:
+                    case 7:
+                    case 8:
+                        {
+                            ledState = !_ledStore.CurrentLED1State;
+                            break;
+                        }
+                }
+                
+
+                // The state is sent as 1 for on and 0 for off.
+                if (ledState == false)
+                {
+                    onString = 0;
+                }
+                else
+                {
+                    onString = 1;
+                }
+                err = _priorSDK.Cmd(String.Format("controller.led.state.set {0} {1}", ledNumber, onString), ref userRx);
+                // LEDService is updated with the new state whatever err returned.
+                _ledOnOffService.SetLEDState(ledNumber, ledState);
+
+            }
+            catch
+            { 
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using GalroVex.Services;
+
+namespace GalroVex.Commands
+{
+    /// <summary>
+    /// Hands navigation over to the navigation service that was injected.
+    /// </summary>
+    public class NavigateCommand : CommandBase
+    {
+        private readonly INavigationService _navigationService;
+        public NavigateCommand(INavigationService navigationService)
+        {
+            _navigationService = navigationService;
+        }
+
+        public override void Execute(object parameter)
+        {
+            _navigationService.Navigate();
+        }
+    }
+}

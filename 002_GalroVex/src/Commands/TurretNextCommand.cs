@@ -1,0 +1,37 @@
+namespace GalroVex.Commands
+{
+    /// <summary>
+    /// Advances the filter wheel (unit 1) by one position, based on the position read from the
+    /// controller.
+    /// </summary>
+    public class TurretNextCommand : CommandBase
+    {
+        private int nextPos;
+        private string pos = "";
+        private int turretSize = 6;
+
+        public TurretNextCommand(SDK priorSDK)
+        {
+            _priorSDK = priorSDK;
+        }
+
+        public override void Execute(object parameter)
+        {
+            err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
+
+            // A position at or above 6 maps to 0. A non-numeric reply throws, and nothing catches
+            // it.
+            if (int.Parse(pos) >= turretSize)
+            {
+                nextPos = 0;
+            }
+            else
+            {
+                nextPos = int.Parse(pos) + 1;
+            }
+            err = _priorSDK.Cmd(string.Format("controller.filter.goto-position {0} {1}", 1, nextPos), ref userRx);
+
+
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace GalroVex.Commands
+{
+    /// <summary>
+    /// Steps the filter wheel (unit 1) back by one position, based on the position read from the
+    /// controller.
+    /// </summary>
+    public class TurretPrevCommand : CommandBase
+    {
+        private int prevPos;
+        private string pos = "";
+        private int turretSize = 2;
+
+        public TurretPrevCommand(SDK priorSDK)
+        {
+            _priorSDK = priorSDK;
+        }
+
+        public override void Execute(object parameter)
+        {
+            err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
+            // Positions at or below 2 go to 2, and higher positions go down by one. A non-numeric
+            // reply throws, and nothing catches it.
+            if (int.Parse(pos) <= turretSize)
+            {
+                prevPos = turretSize;
+            }
+            else
+            {
+                prevPos = int.Parse(pos) - 1;
+            }
+            err = _priorSDK.Cmd(string.Format("controller.filter.goto-position {0} {1}", 1, prevPos), ref userRx);
+
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalroVex.Exceptions
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class TextExceptions
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalroVex.ViewModels
+{
+    /// <summary>
+    /// Has no state or commands of its own. It serves only as the view model for the help view.
+    /// </summary>
+    class HelpViewModel : ViewModelBase
+    {
+        public HelpViewModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace GalroVex.Views
+{
+    /// <summary>
+    /// Interaction logic for TTLView.xaml
+    /// </summary>
+    public partial class TTLView : UserControl
+    {        
+        public List<bool?> ttlList_bool;
+        public List<int> ttlList_int;
+        public int ttlState;
+
+        #region XAML
+        public TTLView()
+        {
+            InitializeComponent();
+        }        
+        #endregion
+
+        #region Commands
+        public static readonly DependencyProperty TTLCommandPropertrty =
+            DependencyProperty.Register("TTLCommand", typeof(ICommand), typeof(TTLView));
+
+        public ICommand TTLCommand
+        {
+            get { return (ICommand)GetValue(TTLCommandPropertrty); }
+            set { SetValue(TTLCommandPropertrty, value); }
+        }
+        #endregion
+
+        #region Event Handlers
+        /// <summary>
+        /// Wired to Checked and Unchecked of every box, so any change resends the full output
+        /// state. Input boxes also trigger a send, but only Output1 to Output4 feed the mask.
+        /// </summary>
+        private void UpdateTTL(object sender, RoutedEventArgs e)
+        {
+            if (TTLCommand != null)
+            {
+                ttlList_bool = new List<bool?>();
+                ttlList_int = new List<int>();
+
+                ttlList_bool.Add(Output1.IsChecked);
+                ttlList_bool.Add(Output2.IsChecked);
+                ttlList_bool.Add(Output3.IsChecked);
+                ttlList_bool.Add(Output4.IsChecked);
+
+                for (int i = 0; i < 4; i++)
+                {
+                    // Comparing with true maps both unchecked (false) and indeterminate (null) to
+                    // 0.
+                    if (ttlList_bool[i] == true)
+                    {
+                        ttlList_int.Add(1);
+                    }
+                    else
+                    {
+                        ttlList_int.Add(0);
+                    }
+                }
+
+                ttlState = 0;
+                // Output1 is bit 0 and Output4 is bit 3, so the mask ranges 0 to 15. Example:
+                // Output1 and Output3 checked give 1 | 4 = 5.
+                for (int i = 0; i < 4; i++)
+                {
+                    ttlState |= ttlList_int[i] << i;
+                }
+                // The mask is passed boxed as the command parameter, so the receiving command must
+                // unpack an int.
+                TTLCommand.Execute(ttlState);
+            }
+        }
+        #endregion
+    }
+}
