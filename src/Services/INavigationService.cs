@@ -1,0 +1,10 @@
+namespace GalroVex.Services
+{
+    /// <summary>
+    /// Switches the screen that the navigation store shows.
+    /// </summary>
+    public interface INavigationService
+    {
+        void Navigate();
+    }
+}

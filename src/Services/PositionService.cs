@@ -1,0 +1,30 @@
+using GalroVex.Models;
+using GalroVex.Stores;
+
+namespace GalroVex.Services
+{
+    /// <summary>
+    /// Copies stage coordinates and encoder flags into the shared store.
+    /// </summary>
+    public class PositionService
+    {
+        private readonly PositionStore _positionStore;
+        public PositionService(PositionStore positionStore)
+        {
+            _positionStore = positionStore;
+        }
+
+        /// <summary>
+        /// All five values are replaced on every call. A caller must supply the current encoder
+        /// flags even when only the position changed.
+        /// </summary>
+        public void Position(int positionX, int positionY, int positionZ, bool xyEncoderFitted, bool zEncoderFItted)
+        {
+            _positionStore.CurrentPositionX = positionX;
+            _positionStore.CurrentPositionY = positionY;
+            _positionStore.CurrentPositionZ = positionZ;
+            _positionStore.XYEncoderFitted = xyEncoderFitted;
+            _positionStore.ZEncoderFitted = zEncoderFItted;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using GalroVex.Models;
+using GalroVex.Stores;
+
+namespace GalroVex.Services
+{
+    /// <summary>
+    /// Passes turret fitted state and filter number to the shared store.
+    /// </summary>
+    public class TurretService
+    {
+        public readonly TurretStore _turretStore;
+        public TurretService(TurretStore TurretStore)
+        {
+            _turretStore = TurretStore;
+        }
+        public void TurretFitted(bool isTurretFitted)
+        {
+            _turretStore.IsTurretFitted = isTurretFitted;
+        }
+        /// <summary>
+        /// The value is stored without any range check.
+        /// </summary>
+        public void FilterNumber(int filterNumber)
+        {
+            _turretStore.CurrentTurretFilterNumber = filterNumber;
+        }
+    }
+}
