@@ -1,9 +1,0 @@
-using System.Windows;
-using System.Windows.Controls;
-
-namespace GalroVex.Components
-{
-    public partial class TurretText : UserControl
-    {
-    }
-}
