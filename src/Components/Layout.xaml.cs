@@ -5,5 +5,9 @@ namespace GalroVex.Components
 {
     public partial class Layout : UserControl
     {
+        public Layout()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -5,5 +5,9 @@ namespace GalroVex.Components
 {
     public partial class NavigationBar : UserControl
     {
+        public NavigationBar()
+        {
+            InitializeComponent();
+        }
     }
 }
