@@ -35,7 +35,7 @@ namespace GalroVex.Commands
             {
                 //Get the inputs
                 err = _priorSDK.Cmd("controller.ttl.in.get", ref ttlInputState);
-                ttlInputStateInt = 0;
+                ttlInputStateInt = int.Parse(ttlInputState);
 
                 // Bit n of the word gives line n+1. For example, a value of 5 (binary 0101) sets
                 // lines 1 and 3.

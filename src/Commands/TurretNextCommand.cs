@@ -19,11 +19,11 @@ namespace GalroVex.Commands
         {
             err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
 
-            // A position at or above 6 maps to 0. A non-numeric reply throws, and nothing catches
+            // A position at or above 6 wraps to 1. A non-numeric reply throws, and nothing catches
             // it.
             if (int.Parse(pos) >= turretSize)
             {
-                nextPos = 0;
+                nextPos = 1;
             }
             else
             {

@@ -8,7 +8,7 @@ namespace GalroVex.Commands
     {
         private int prevPos;
         private string pos = "";
-        private int turretSize = 2;
+        private int turretSize = 6;
 
         public TurretPrevCommand(SDK priorSDK)
         {
@@ -18,9 +18,9 @@ namespace GalroVex.Commands
         public override void Execute(object parameter)
         {
             err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
-            // Positions at or below 2 go to 2, and higher positions go down by one. A non-numeric
+            // Position 1 wraps to 6, and higher positions go down by one. A non-numeric
             // reply throws, and nothing catches it.
-            if (int.Parse(pos) <= turretSize)
+            if (int.Parse(pos) <= 1)
             {
                 prevPos = turretSize;
             }

@@ -23,7 +23,9 @@ namespace GalroVex.Services
 
         public void Navigate()
         {
-            _navigationStore.CurrentViewModel = new LayoutViewModel(_createNavigationBarViewModel(), _createViewModel());
+            ViewModelBase contentViewModel = _createViewModel();
+            _navigationStore.CurrentContentViewModel = contentViewModel;
+            _navigationStore.CurrentViewModel = new LayoutViewModel(_createNavigationBarViewModel(), contentViewModel);
         }
     }
 }
