@@ -8,7 +8,7 @@ namespace GalroVex.Tests
 {
     public class JobTests
     {
-        private static SDK ConnectedSDK(COMStore comStore)
+        internal static SDK ConnectedSDK(COMStore comStore)
         {
             Environment.SetEnvironmentVariable("GALROVEX_SDK_PORT", "3");
             SDK sdk = new SDK();

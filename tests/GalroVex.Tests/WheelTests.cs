@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using GalroVex.Commands;
+using GalroVex.Models;
+using GalroVex.Services;
+using GalroVex.Stores;
+using Xunit;
+
+namespace GalroVex.Tests
+{
+    public class WheelTests
+    {
+        private readonly SDK _sdk = JobTests.ConnectedSDK(new COMStore());
+
+        private string Reply(string cmd)
+        {
+            string rx = "";
+            _sdk.Cmd(cmd, ref rx);
+            return rx;
+        }
+
+        [Fact]
+        public void FilterGoToNextAndPrevMoveTheWheelAndWrap()
+        {
+            new FilterGoToCommand(_sdk).Execute(new List<int> { 2, 4 });
+            Assert.Equal("4", Reply("controller.filter.position.get 2"));
+
+            new FilterGoToCommand(_sdk).Execute(new List<int> { 2, 10 });
+            new FilterNextCommand(_sdk).Execute(new List<int> { 2, 10 });
+            Assert.Equal("1", Reply("controller.filter.position.get 2"));
+
+            new FilterPrevCommand(_sdk).Execute(new List<int> { 2, 10 });
+            Assert.Equal("10", Reply("controller.filter.position.get 2"));
+        }
+
+        [Fact]
+        public void FilterPositionShowsTheSlotNameOfTheTurretWheel()
+        {
+            FilterStore filterStore = new FilterStore();
+            TurretStore turretStore = new TurretStore { IsTurretFitted = true, CurrentTurretFilterNumber = 1 };
+            Settings settings = new Settings { Filter1Text3 = "DAPI" };
+            FilterPositionCommand position = new FilterPositionCommand(_sdk, settings, new FilterService(filterStore), turretStore);
+
+            new FilterGoToCommand(_sdk).Execute(new List<int> { 1, 3 });
+            position.Execute(null);
+            Assert.Equal("DAPI", filterStore.CurrentFilter1Position);
+
+            new FilterGoToCommand(_sdk).Execute(new List<int> { 1, 8 });
+            position.Execute(null);
+            Assert.Equal("none", filterStore.CurrentFilter1Position);
+        }
+
+        [Fact]
+        public void NosepieceNextPrevAndPositionFollowTheController()
+        {
+            NosepieceStore nosepieceStore = new NosepieceStore { IsNosepieceFitted = true };
+            NosepiecePositionCommand position = new NosepiecePositionCommand(_sdk, new Settings(), nosepieceStore, new NosepieceService(nosepieceStore, new Settings()));
+
+            new NosepieceGoToCommand(_sdk).Execute(6);
+            new NosepieceNextCommand(_sdk).Execute(null);
+            position.Execute(null);
+            Assert.Equal(1, nosepieceStore.CurrentNosepiecePosition);
+
+            new NosepiecePrevCommand(_sdk).Execute(null);
+            position.Execute(null);
+            Assert.Equal(6, nosepieceStore.CurrentNosepiecePosition);
+        }
+
+        [Fact]
+        public void TurretNextAndPrevWrapOnSixPositions()
+        {
+            new FilterGoToCommand(_sdk).Execute(new List<int> { 1, 6 });
+            new TurretNextCommand(_sdk).Execute(null);
+            Assert.Equal("1", Reply("controller.filter.position.get 1"));
+
+            new TurretPrevCommand(_sdk).Execute(null);
+            Assert.Equal("6", Reply("controller.filter.position.get 1"));
+        }
+    }
+}
