@@ -44,13 +44,33 @@ namespace GalroVex.Commands
                             break;
                         }
                     case 3:
+                        {
+                            ledState = !_ledStore.CurrentLED3State;
+                            break;
+                        }
                     case 4:
+                        {
+                            ledState = !_ledStore.CurrentLED4State;
+                            break;
+                        }
                     case 5:
+                        {
+                            ledState = !_ledStore.CurrentLED5State;
+                            break;
+                        }
                     case 6:
+                        {
+                            ledState = !_ledStore.CurrentLED6State;
+                            break;
+                        }
                     case 7:
+                        {
+                            ledState = !_ledStore.CurrentLED7State;
+                            break;
+                        }
                     case 8:
                         {
-                            ledState = !_ledStore.CurrentLED1State;
+                            ledState = !_ledStore.CurrentLED8State;
                             break;
                         }
                 }
