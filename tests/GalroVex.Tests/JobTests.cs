@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using GalroVex.Commands;
 using GalroVex.Services;
 using GalroVex.Stores;
+using GalroVex.ViewModels;
 using Xunit;
 
 namespace GalroVex.Tests
@@ -18,15 +20,46 @@ namespace GalroVex.Tests
         }
 
         [Fact]
-        public void SetUpConnectsOnlyOnThePortTheControllerAnswers()
+        public void StartUpPortScanStopsAtTheFirstPortThatConnects()
         {
+            Environment.SetEnvironmentVariable("GALROVEX_SDK_PORT", "3");
             COMStore comStore = new COMStore();
-            ConnectedSDK(comStore);
+            COMService comService = new COMService(comStore);
+            SetUpSDKCommand setUp = new SetUpSDKCommand(new SDK(), comStore, comService);
+            foreach (int port in new List<int> { 4, 3, 5 })
+            {
+                comService.SetCOMPort(port);
+                setUp.Execute(null);
+                if (comStore.COMPortConnected)
+                {
+                    break;
+                }
+            }
             Assert.True(comStore.COMPortConnected);
+            Assert.Equal(3, comStore.COMPort);
+        }
 
-            comStore.COMPort = 4;
-            new SetUpSDKCommand(new SDK(), comStore, new COMService(comStore)).Execute(null);
-            Assert.False(comStore.COMPortConnected);
+        [Fact]
+        public void NavigationBarSwitchesTheScreenThatTheMainWindowShows()
+        {
+            NavigationStore store = new NavigationStore();
+            MainViewModel main = new MainViewModel(store, new SDK());
+            List<string> changed = new List<string>();
+            main.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            ViewModelBase home = new HelpViewModel(), help = new HelpViewModel();
+            NavigationBarViewModel bar = null;
+            INavigationService homeNavigation = new LayoutNavigationService(store, () => home, () => bar);
+            INavigationService helpNavigation = new LayoutNavigationService(store, () => help, () => bar);
+            bar = new NavigationBarViewModel(store, homeNavigation, homeNavigation, homeNavigation, homeNavigation, homeNavigation,
+                homeNavigation, homeNavigation, homeNavigation, homeNavigation, helpNavigation);
+
+            homeNavigation.Navigate();
+            bar.NavigateHelpCommand.Execute(null);
+            LayoutViewModel layout = Assert.IsType<LayoutViewModel>(main.CurrentViewModel);
+            Assert.Same(help, layout.ContentViewModel);
+            Assert.Same(bar, layout.NavigationBarViewModel);
+            Assert.Same(help, store.CurrentContentViewModel);
+            Assert.Equal(2, changed.FindAll(name => name == nameof(MainViewModel.CurrentViewModel)).Count);
         }
 
         [Fact]
