@@ -1,3 +1,7 @@
+/*
+ * Forwards Execute to the injected INavigationService, so what Navigate does depends on which
+ * implementation was passed in.
+ */
 using GalroVex.Services;
 
 namespace GalroVex.Commands

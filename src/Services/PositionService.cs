@@ -1,3 +1,6 @@
+/*
+ * Declares Position, which takes the X, Y and Z positions and the two encoder-fitted flags.
+ */
 using GalroVex.Models;
 using GalroVex.Stores;
 

@@ -1,3 +1,6 @@
+/*
+ * Declares ToggleStageMode, SetStageMode taking a bool mode, and SetZPlaneEnabled taking a bool.
+ */
 using GalroVex.Models;
 using GalroVex.Stores;
 

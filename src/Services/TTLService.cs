@@ -1,3 +1,6 @@
+/*
+ * Declares GetTTLInput and GetTTLOutput, each taking four booleans, one per channel 1 to 4.
+ */
 using GalroVex.Models;
 using GalroVex.Stores;
 

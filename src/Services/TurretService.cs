@@ -1,3 +1,7 @@
+/*
+ * Writes the turret's fitted flag and current filter number into a TurretStore, each as a direct
+ * assignment without range checks.
+ */
 using GalroVex.Models;
 using GalroVex.Stores;
 
