@@ -1,8 +1,14 @@
+/*
+ * Holds a single get-only command and, unlike the other view models, does not derive from
+ * ViewModelBase.
+ */
 using System;
 using System.Windows.Input;
 using System.Windows.Threading;
 using GalroVex.Commands;
 using GalroVex.Services;
+using GalroVex.Models;
+using GalroVex.Stores;
 
 
 namespace GalroVex.ViewModels

@@ -1,7 +1,12 @@
+/*
+ * Minimal view model with one command that navigates to the home view through the navigation
+ * service it is given.
+ */
 using System.Windows.Input;
 using GalroVex.Stores;
 using GalroVex.Commands;
 using GalroVex.Services;
+using System.Windows;
 
 namespace GalroVex.ViewModels
 {

@@ -1,6 +1,8 @@
 using GalroVex.Components;
 using System.Windows;
 using System.Windows.Controls;
+using Microsoft.VisualBasic.FileIO;
+using Prior.SDK;
 
 namespace GalroVex.Views
 {

@@ -1,5 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
+using Microsoft.VisualBasic.FileIO;
+using Prior.SDK;
 
 namespace GalroVex.Views
 {
