@@ -64,7 +64,7 @@ namespace GalroVex.Commands
             err = _priorSDK.Cmd(string.Format("controller.stage.correction.enabled.set {0}", boolToIntConverter.Convert(_settings.StageFourPointStageCorrection, null, null, null)), ref userRx);
 
             // Skew
-            err = _priorSDK.Cmd(string.Format("controller.stage.skew.enabled.set {0}", boolToIntConverter.Convert(_settings.StageSkewAngle, null, null, null)), ref userRx);
+            err = _priorSDK.Cmd(string.Format("controller.stage.skew.enabled.set {0}", boolToIntConverter.Convert(_settings.StageSkewCorrection, null, null, null)), ref userRx);
         }
     }
 }

@@ -90,5 +90,41 @@ namespace GalroVex.Tests
             measure.Execute(null);
             Assert.Equal((-300, 0), (measureStore.CurrentMeasureX, measureStore.CurrentMeasureY));
         }
+
+        [Fact]
+        public void InitialiseSendsTheSettingsAndTheReadOutFollowsTheEncoderSetting()
+        {
+            Settings settings = new SettingsService().Default(new Settings());
+            settings.StageEncoderEnabled = false;
+            StageInitialiseCommand stage = new StageInitialiseCommand(_sdk, settings);
+            FocusInitialiseCommand focus = new FocusInitialiseCommand(_sdk, settings);
+            stage.Execute(null);
+            focus.Execute(null);
+            Assert.Equal((0, 0), (stage.err, focus.err));
+
+            ReadOut();
+            Assert.False(_positionStore.XYEncoderFitted);
+        }
+
+        [Fact]
+        public void JoysticksDriveAtTheSpeedSettingDividedInFineMode()
+        {
+            Settings settings = new Settings { StageSpeed = 10, StageFineModeFactor = 10, FocusSpeed = 10, FocusFineModeFactor = 10 };
+            StageModeStore stageModeStore = new StageModeStore();
+            FocusModeStore focusModeStore = new FocusModeStore();
+            RecordMoveService recordMoveService = new RecordMoveService(_recordMoveStore);
+            StageJoystickCommand stage = new StageJoystickCommand(_sdk, settings, stageModeStore, recordMoveService);
+            FocusJoystickCommand focus = new FocusJoystickCommand(_sdk, settings, focusModeStore, recordMoveService);
+
+            stage.Execute(new { X = 0.5, Y = -0.5 });
+            focus.Execute(0.5);
+            Assert.Equal((1, -1, 1), (_recordMoveStore.CurrentXMove, _recordMoveStore.CurrentYMove, _recordMoveStore.CurrentZMove));
+
+            new StageModeCommand(new StageModeService(stageModeStore)).Execute(null);
+            new FocusModeCommand(new FocusModeService(focusModeStore)).Execute(null);
+            stage.Execute(new { X = 0.5, Y = -0.5 });
+            focus.Execute(0.5);
+            Assert.Equal((0, 0, 0), (_recordMoveStore.CurrentXMove, _recordMoveStore.CurrentYMove, _recordMoveStore.CurrentZMove));
+        }
     }
 }

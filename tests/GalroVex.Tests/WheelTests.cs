@@ -75,5 +75,62 @@ namespace GalroVex.Tests
             new TurretPrevCommand(_sdk).Execute(null);
             Assert.Equal("6", Reply("controller.filter.position.get 1"));
         }
+
+        [Fact]
+        public void FilterHomeOnStartSettingAndHomeReturnTheWheelToOne()
+        {
+            Settings settings = new SettingsService().Default(new Settings());
+            new FilterHomeOnStartCommand(_sdk, settings).Execute(new List<int> { 2, 1 });
+            Assert.True(settings.Filter2HomeOnStart);
+
+            new FilterGoToCommand(_sdk).Execute(new List<int> { 2, 5 });
+            FilterHomeCommand home = new FilterHomeCommand(_sdk);
+            home.Execute(2);
+            Assert.Equal("1", Reply("controller.filter.position.get 2"));
+
+            home.Execute(4);
+            Assert.NotEqual(0, home.err);
+        }
+
+        [Fact]
+        public void FilterInitialiseAndSelectionReachTheControllerAndTheStore()
+        {
+            FilterInitialiseCommand initialise = new FilterInitialiseCommand(_sdk, new SettingsService().Default(new Settings()));
+            initialise.Execute(1);
+            Assert.Equal(0, initialise.err);
+
+            FilterStore filterStore = new FilterStore();
+            FilterService filterService = new FilterService(filterStore);
+            FilterCommand toggle = new FilterCommand(_sdk, filterStore, filterService);
+            toggle.Execute(1);
+            Assert.True(filterStore.CurrentFilter1State);
+            toggle.Execute(1);
+            Assert.False(filterStore.CurrentFilter1State);
+            new FilterNumberCommand(filterService).Execute(3);
+            Assert.Equal(3, filterStore.CurrentFilterNumber);
+        }
+
+        [Fact]
+        public void NosepieceDetectAndHomeFollowTheController()
+        {
+            Settings settings = new Settings();
+            NosepieceStore nosepieceStore = new NosepieceStore();
+            new NosepieceDetectCommand(_sdk, settings, nosepieceStore, new NosepieceService(nosepieceStore, settings), new FilterStore()).Execute(null);
+            Assert.True(nosepieceStore.IsNosepieceFitted);
+            Assert.Equal(("Nosepiece", 6), (nosepieceStore.CurrentNosepieceName, nosepieceStore.CurrentSizeOfNosepiece));
+
+            new NosepieceGoToCommand(_sdk).Execute(4);
+            new NosepieceHomeCommand(_sdk).Execute(null);
+            Assert.Equal("1", Reply("controller.nosepiece.position.get"));
+        }
+
+        [Fact]
+        public void TurretGoToAndHomeMoveTheFirstWheel()
+        {
+            new TurretGoToCommand(_sdk).Execute(4);
+            Assert.Equal("4", Reply("controller.filter.position.get 1"));
+            new TurretHomeCommand(_sdk).Execute(null);
+            Assert.Equal("1", Reply("controller.filter.position.get 1"));
+        }
     }
 }
