@@ -126,5 +126,15 @@ namespace GalroVex.Tests
             focus.Execute(0.5);
             Assert.Equal((0, 0, 0), (_recordMoveStore.CurrentXMove, _recordMoveStore.CurrentYMove, _recordMoveStore.CurrentZMove));
         }
+
+        [Fact]
+        public void SchedulerPollsTheReadOutWhileTheProgramRuns()
+        {
+            Settings settings = new Settings();
+            new CommandScheduler(_sdk, settings, new LimitService(new LimitStore()), _recordMoveStore, new PositionService(_positionStore), new LEDStore(),
+                new FilterStore(), new NosepieceStore(), new TTLStore(), new ShuttersStore(), new TurretStore(), new StageModeStore());
+            new StageGoToCommand(_sdk).Execute(new List<int> { 7, 8 });
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => _positionStore.CurrentPositionY == 8, 5000));
+        }
     }
 }
