@@ -32,9 +32,11 @@ namespace Prior.SDK
         private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
 
         private readonly int[] _filterPositions = { 1, 1, 1, 1, 1, 1 };
-        private readonly int[] _filtersPerWheel = { 10, 10, 6, 0, 0, 0 };
-        private int _nosepiecePosition = 1;
-        private const int NosepiecePositions = 6;
+        private readonly int[] _filtersPerWheel = { 10, 10, 6, 6, 0, 0 };
+        // Wheels 3 and 4 carry a turret and a motorised nosepiece; the nosepiece is driven both as
+        // wheel 4 and through the nosepiece commands.
+        private readonly string[] _wheelNames = { "", "", "TURRET,NIKON", "6 POS NOSEPIECE", "", "" };
+        private const int NosepieceWheel = 3;
         private readonly bool[] _shutterFitted = { true, true, true, false, false, false };
         private readonly bool[] _shutterOpen = new bool[6];
         private readonly int[] _ledLambda = { 385, 470, 560, 635, 0, 0, 0, 0 };
@@ -147,7 +149,9 @@ namespace Prior.SDK
                     _zPlanePoints.Add(args[0]);
                     return "0";
                 case "filter.fitted.get": return _filtersPerWheel[Wheel(args)] > 0 ? "1" : "0";
-                case "filter.name.get": return _filtersPerWheel[Wheel(args)] > 0 ? "Wheel " + args[0] : "";
+                case "filter.name.get":
+                    int named = Wheel(args);
+                    return _filtersPerWheel[named] == 0 ? "" : _wheelNames[named] != "" ? _wheelNames[named] : "Wheel " + args[0];
                 case "filter.filters-per-wheel.get": return _filtersPerWheel[Wheel(args)].ToString();
                 case "filter.position.get": return _filterPositions[Wheel(args)].ToString();
                 case "filter.home": _filterPositions[FittedWheel(args)] = 1; return "0";
@@ -158,12 +162,15 @@ namespace Prior.SDK
                     return "0";
                 case "filter.speed.set": case "filter.acc.set": case "filter.jerk.set":
                     Need(args, 2); FittedWheel(args); return Store(name, args);
-                case "nosepiece.fitted.get": return "1";
-                case "nosepiece.name.get": return "Nosepiece";
-                case "nosepiece.no-of-positions.get": return NosepiecePositions.ToString();
-                case "nosepiece.position.get": return _nosepiecePosition.ToString();
-                case "nosepiece.home": _nosepiecePosition = 1; return "0";
-                case "nosepiece.goto-position": Need(args, 1); _nosepiecePosition = InRange(args[0], NosepiecePositions); return "0";
+                case "nosepiece.fitted.get": return _filtersPerWheel[NosepieceWheel] > 0 ? "1" : "0";
+                case "nosepiece.name.get": return _wheelNames[NosepieceWheel];
+                case "nosepiece.no-of-positions.get": return _filtersPerWheel[NosepieceWheel].ToString();
+                case "nosepiece.position.get": return _filterPositions[NosepieceWheel].ToString();
+                case "nosepiece.home": _filterPositions[NosepieceWheel] = 1; return "0";
+                case "nosepiece.goto-position":
+                    Need(args, 1);
+                    _filterPositions[NosepieceWheel] = InRange(args[0], _filtersPerWheel[NosepieceWheel]);
+                    return "0";
                 case "shutter.fitted.get": return _shutterFitted[Index(args, 6)] ? "1" : "0";
                 case "shutter.state.get": return _shutterOpen[Index(args, 6)] ? "1" : "0";
                 case "shutter.open": case "shutter.close":

@@ -145,8 +145,9 @@ namespace GalroVex.Services
         }
         /// <summary>
         /// When the file exists, the settings argument is ignored and replaced by the deserialised
-        /// object. On first run, defaultSettings is returned as the same object and written to
-        /// disk, so later runs read it back from the file.
+        /// object, or by defaultSettings when the file can't be parsed. On first run, defaultSettings
+        /// is returned as the same object and written to disk, so later runs read it back from the
+        /// file.
         /// </summary>
         public Settings Load(Settings settings, Settings defaultSettings)
         {
@@ -158,9 +159,17 @@ namespace GalroVex.Services
                 // Opened read-only with read sharing, so other readers can open the file at the
                 // same time.
                 System.IO.FileStream fs = new System.IO.FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso/Settings.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-                // Elements missing from the file keep their default values from the Settings
-                // constructor, which means 0, false or null, not the values from Default.
-                settings = (Settings)deserialiser.Deserialize(fs);
+                try
+                {
+                    // Elements missing from the file keep their default values from the Settings
+                    // constructor, which means 0, false or null, not the values from Default.
+                    settings = (Settings)deserialiser.Deserialize(fs);
+                }
+                catch
+                {
+                    // A file that can't be read or parsed gives the defaults.
+                    settings = defaultSettings;
+                }
                 fs.Close();
             }
             else

@@ -449,11 +449,11 @@ namespace GalroVex.ViewModels
             _filterStore.CurrentFilter5FittedChanged += OnCurrentFilter5FittedChanged;
             _filterStore.CurrentFilter6FittedChanged += OnCurrentFilter6FittedChanged;
             _shuttersStore.CurrentShutter1FittedChanged += OnCurrentShutter1FittedChanged;
-            _shuttersStore.CurrentShutter1FittedChanged += OnCurrentShutter2FittedChanged;
-            _shuttersStore.CurrentShutter1FittedChanged += OnCurrentShutter3FittedChanged;
-            _shuttersStore.CurrentShutter1FittedChanged += OnCurrentShutter4FittedChanged;
-            _shuttersStore.CurrentShutter1FittedChanged += OnCurrentShutter5FittedChanged;
-            _shuttersStore.CurrentShutter1FittedChanged += OnCurrentShutter6FittedChanged;
+            _shuttersStore.CurrentShutter2FittedChanged += OnCurrentShutter2FittedChanged;
+            _shuttersStore.CurrentShutter3FittedChanged += OnCurrentShutter3FittedChanged;
+            _shuttersStore.CurrentShutter4FittedChanged += OnCurrentShutter4FittedChanged;
+            _shuttersStore.CurrentShutter5FittedChanged += OnCurrentShutter5FittedChanged;
+            _shuttersStore.CurrentShutter6FittedChanged += OnCurrentShutter6FittedChanged;
             _measureStore.CurrentMeasureXChanged += OnCurrentMeasureXChanged;
             _measureStore.CurrentMeasureYChanged += OnCurrentMeasureYChanged;
             _measureStore.CurrentMeasureDiagonalChanged += OnCurrentMeasureDiagonalChanged;

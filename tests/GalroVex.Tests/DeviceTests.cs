@@ -66,10 +66,10 @@ namespace GalroVex.Tests
         }
 
         [Fact]
-        public void DevicesFittedFindsFilterNosepieceAndTheTurretByItsConfiguredName()
+        public void DevicesFittedWithDefaultSettingsFindsTheTurretAndTheNosepieceWheel()
         {
             Settings settings = new SettingsService().Default(new Settings());
-            settings.TurretName2 = "Wheel 3";
+            settings.Filter4Text2 = "10x";
             DevicesFittedStore fitted = new DevicesFittedStore();
             NosepieceStore nosepieceStore = new NosepieceStore();
             FilterStore filterStore = new FilterStore();
@@ -79,7 +79,11 @@ namespace GalroVex.Tests
 
             Assert.True(fitted.IsFilterFitted && fitted.IsNosepieceFitted && fitted.IsTurretFitted);
             Assert.Equal(3, turretStore.CurrentTurretFilterNumber);
-            Assert.Equal(6, nosepieceStore.CurrentSizeOfNosepiece);
+            Assert.Equal((4, 6), (nosepieceStore.CurrentNosepieceFilterNumber, nosepieceStore.CurrentSizeOfNosepiece));
+
+            new NosepieceGoToCommand(_sdk).Execute(2);
+            new NosepiecePositionCommand(_sdk, settings, nosepieceStore, new NosepieceService(nosepieceStore, settings)).Execute(null);
+            Assert.Equal("10x", nosepieceStore.CurrentNosepiecePositionAsFilterText);
         }
     }
 }

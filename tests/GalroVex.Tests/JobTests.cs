@@ -70,7 +70,7 @@ namespace GalroVex.Tests
             new FilterDetectCommand(sdk, filterStore, new FilterService(filterStore)).Execute(null);
             Assert.True(filterStore.CurrentFilter1Fitted);
             Assert.Equal(10, filterStore.CurrentSizeOfFilter1);
-            Assert.False(filterStore.CurrentFilter4Fitted);
+            Assert.False(filterStore.CurrentFilter5Fitted);
         }
     }
 }

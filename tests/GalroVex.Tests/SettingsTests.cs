@@ -30,6 +30,14 @@ namespace GalroVex.Tests
         }
 
         [Fact]
+        public void LoadOfABrokenFileGivesTheDefaults()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            File.WriteAllText(SettingsFile, "<Settings><oops");
+            Assert.Equal(12500, Loaded().StageSpeed);
+        }
+
+        [Fact]
         public void SaveKeepsCheckedValuesAndPutsDefaultsInPlaceOfRefusedOnes()
         {
             Settings settings = _service.Default(new Settings());

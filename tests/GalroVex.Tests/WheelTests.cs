@@ -88,7 +88,7 @@ namespace GalroVex.Tests
             home.Execute(2);
             Assert.Equal("1", Reply("controller.filter.position.get 2"));
 
-            home.Execute(4);
+            home.Execute(5);
             Assert.NotEqual(0, home.err);
         }
 
@@ -117,7 +117,7 @@ namespace GalroVex.Tests
             NosepieceStore nosepieceStore = new NosepieceStore();
             new NosepieceDetectCommand(_sdk, settings, nosepieceStore, new NosepieceService(nosepieceStore, settings), new FilterStore()).Execute(null);
             Assert.True(nosepieceStore.IsNosepieceFitted);
-            Assert.Equal(("Nosepiece", 6), (nosepieceStore.CurrentNosepieceName, nosepieceStore.CurrentSizeOfNosepiece));
+            Assert.Equal(("6 POS NOSEPIECE", 6), (nosepieceStore.CurrentNosepieceName, nosepieceStore.CurrentSizeOfNosepiece));
 
             new NosepieceGoToCommand(_sdk).Execute(4);
             new NosepieceHomeCommand(_sdk).Execute(null);
