@@ -6,5 +6,9 @@ namespace GalroVex.Components
 {
     public partial class FocusJog : UserControl
     {
+        public FocusJog()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -20,5 +20,29 @@ namespace GalroVex.Components
             get { return (ICommand)GetValue(FocusJoystickCommandProperty); }
             set { SetValue(FocusJoystickCommandProperty, value); }
         }
+
+        public FocusJoystick()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Sends the slider's value, -1 to 1, as a boxed double; 0 stops the focus.
+        /// </summary>
+        private void FocusJoystick_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            if (FocusJoystickCommand != null)
+            {
+                FocusJoystickCommand.Execute(e.NewValue);
+            }
+        }
+
+        /// <summary>
+        /// Letting go returns the slider to the centre, so the focus stops.
+        /// </summary>
+        private void FocusJoystick_MouseUp(object sender, MouseButtonEventArgs e)
+        {
+            FocusJoystickSlider.Value = 0;
+        }
     }
 }

@@ -19,5 +19,21 @@ namespace GalroVex.Components
             get { return (ICommand)GetValue(MeasureCommandProperty); }
             set { SetValue(MeasureCommandProperty, value); }
         }
+
+        public Measure()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Each press measures from the position of the press before it to the current position.
+        /// </summary>
+        private void Measure_Click(object sender, RoutedEventArgs e)
+        {
+            if (MeasureCommand != null)
+            {
+                MeasureCommand.Execute(null);
+            }
+        }
     }
 }

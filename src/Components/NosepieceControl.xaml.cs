@@ -17,5 +17,10 @@ namespace GalroVex.Components
             get { return (string)GetValue(NosepiecePositionProperty); }
             set { SetValue(NosepiecePositionProperty, value); }
         }
+
+        public NosepieceControl()
+        {
+            InitializeComponent();
+        }
     }
 }

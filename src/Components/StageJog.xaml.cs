@@ -6,5 +6,9 @@ namespace GalroVex.Components
 {
     public partial class StageJog : UserControl
     {
+        public StageJog()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -60,31 +60,32 @@ namespace GalroVex.Components
         }
 
         /// <summary>
-        /// The list is always [1, 6], so the bound command always receives wheel 1 with 6 as the
-        /// second value, whatever FilterNumber and SizeOfFilter hold.
+        /// The list is [FilterNumber, SizeOfFilter], so the bound command steps this control's own
+        /// wheel and wraps at its number of positions.
         /// </summary>
         private void Next_Click(object sender, RoutedEventArgs e)
         {
             if (this.FilterNextCommand != null)
             {
                 this.parameterList = new List<int>();
-                parameterList.Add(1);
-                parameterList.Add(6);
+                parameterList.Add(FilterNumber);
+                parameterList.Add(SizeOfFilter);
 
                 this.FilterNextCommand.Execute(parameterList);
             }
         }
 
         /// <summary>
-        /// Sends the same fixed [1, 6] list as Next_Click; only the command invoked differs.
+        /// Sends the same [FilterNumber, SizeOfFilter] list as Next_Click; only the command invoked
+        /// differs.
         /// </summary>
         private void Prev_Click(object sender, RoutedEventArgs e)
         {
             if (this.FilterPrevCommand != null)
             {
                 this.parameterList = new List<int>();
-                parameterList.Add(1);
-                parameterList.Add(6);
+                parameterList.Add(FilterNumber);
+                parameterList.Add(SizeOfFilter);
                 this.FilterPrevCommand.Execute(parameterList);
             }
         }
