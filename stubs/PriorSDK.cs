@@ -145,7 +145,7 @@ namespace Prior.SDK
                 case "z.plane.enabled.set": Need(args, 1); _zPlaneEnabled = Flag(args[0]); return "0";
                 case "z.plane.point.set":
                     Need(args, 1);
-                    if (args[0] < 1 || args[0] > 3) throw new ArgumentException();
+                    if (args[0] < 1 || args[0] > 4) throw new ArgumentException();
                     _zPlanePoints.Add(args[0]);
                     return "0";
                 case "filter.fitted.get": return _filtersPerWheel[Wheel(args)] > 0 ? "1" : "0";

@@ -32,6 +32,11 @@ namespace GalroVex.Components
         public static readonly DependencyProperty FilterText6Property =
             DependencyProperty.Register("FilterText6", typeof(string), typeof(FilterText), new UIPropertyMetadata(null));
 
+        public FilterText()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// These are pass-through wrappers. Bindings write the dependency property directly, so a
         /// setter here never sees bound updates and must stay free of logic.

@@ -90,5 +90,61 @@ namespace GalroVex.Components
             get { return (string)GetValue(NosepieceText6Property); }
             set { SetValue(NosepieceText6Property, value); }
         }
+
+        public Nosepiece()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Each button sends its one-based position as a boxed int.
+        /// </summary>
+        private void Nosepiece1_Click(object sender, RoutedEventArgs e)
+        {
+            if (NosepieceGoToCommand != null)
+            {
+                NosepieceGoToCommand.Execute(1);
+            }
+        }
+
+        private void Nosepiece2_Click(object sender, RoutedEventArgs e)
+        {
+            if (NosepieceGoToCommand != null)
+            {
+                NosepieceGoToCommand.Execute(2);
+            }
+        }
+
+        private void Nosepiece3_Click(object sender, RoutedEventArgs e)
+        {
+            if (NosepieceGoToCommand != null)
+            {
+                NosepieceGoToCommand.Execute(3);
+            }
+        }
+
+        private void Nosepiece4_Click(object sender, RoutedEventArgs e)
+        {
+            if (NosepieceGoToCommand != null)
+            {
+                NosepieceGoToCommand.Execute(4);
+            }
+        }
+
+        private void Nosepiece5_Click(object sender, RoutedEventArgs e)
+        {
+            if (NosepieceGoToCommand != null)
+            {
+                NosepieceGoToCommand.Execute(5);
+            }
+        }
+
+        private void Nosepiece6_Click(object sender, RoutedEventArgs e)
+        {
+            if (NosepieceGoToCommand != null)
+            {
+                NosepieceGoToCommand.Execute(6);
+            }
+        }
     }
 }

@@ -31,8 +31,9 @@ namespace GalroVex.Views
         }
 
         /// <summary>
-        /// Each filter button passes its wheel number, 1 to 6. Panels switch only when a command is
-        /// bound, so the control panel never opens without a wheel being sent.
+        /// Each filter button passes its wheel number, 1 to 6, and shows that wheel's controls.
+        /// Panels switch only when a command is bound, so the control panel never opens without a
+        /// wheel being sent.
         /// </summary>
         private void Filter1_Click(object sender, RoutedEventArgs e)
         {
@@ -40,6 +41,7 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Collapsed;
                 this.FilterControl.Visibility = Visibility.Visible;
+                this.Wheel1.Visibility = Visibility.Visible;
 
                 FilterNumberCommand.Execute(1);
             }
@@ -51,6 +53,7 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Collapsed;
                 this.FilterControl.Visibility = Visibility.Visible;
+                this.Wheel2.Visibility = Visibility.Visible;
 
                 FilterNumberCommand.Execute(2);
             }
@@ -62,6 +65,7 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Collapsed;
                 this.FilterControl.Visibility = Visibility.Visible;
+                this.Wheel3.Visibility = Visibility.Visible;
 
                 FilterNumberCommand.Execute(3);
             }
@@ -73,6 +77,7 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Collapsed;
                 this.FilterControl.Visibility = Visibility.Visible;
+                this.Wheel4.Visibility = Visibility.Visible;
 
                 FilterNumberCommand.Execute(4);
             }
@@ -84,6 +89,7 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Collapsed;
                 this.FilterControl.Visibility = Visibility.Visible;
+                this.Wheel5.Visibility = Visibility.Visible;
 
                 FilterNumberCommand.Execute(5);
             }
@@ -95,13 +101,15 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Collapsed;
                 this.FilterControl.Visibility = Visibility.Visible;
+                this.Wheel6.Visibility = Visibility.Visible;
 
                 FilterNumberCommand.Execute(6);
             }
         }
 
         /// <summary>
-        /// Back sends 0 in place of a wheel number when returning to the selection panel.
+        /// Back sends 0 in place of a wheel number when returning to the selection panel, and hides
+        /// the wheel's controls again.
         /// </summary>
         private void Back_Click(object sender, RoutedEventArgs e)
         {
@@ -109,6 +117,10 @@ namespace GalroVex.Views
             {
                 this.FilterSelect.Visibility = Visibility.Visible;
                 this.FilterControl.Visibility = Visibility.Collapsed;
+                foreach (StackPanel wheel in new[] { Wheel1, Wheel2, Wheel3, Wheel4, Wheel5, Wheel6 })
+                {
+                    wheel.Visibility = Visibility.Collapsed;
+                }
 
                 FilterNumberCommand.Execute(0);
             }

@@ -34,8 +34,9 @@ namespace GalroVex.Views
 
         #region Event Handlers
         /// <summary>
-        /// Wired to Checked and Unchecked of every box, so any change resends the full output
-        /// state. Input boxes also trigger a send, but only Output1 to Output4 feed the mask.
+        /// Wired to Click of every box, so a change made by the user resends the full output state,
+        /// while the states shown from the controller send nothing. Only Output1 to Output4 feed
+        /// the mask.
         /// </summary>
         private void UpdateTTL(object sender, RoutedEventArgs e)
         {
