@@ -35,7 +35,7 @@ namespace Prior.SDK
         private readonly int[] _filtersPerWheel = { 10, 10, 6, 6, 0, 0 };
         // Wheels 3 and 4 carry a turret and a motorised nosepiece; the nosepiece is driven both as
         // wheel 4 and through the nosepiece commands.
-        private readonly string[] _wheelNames = { "", "", "TURRET,NIKON", "6 POS NOSEPIECE", "", "" };
+        private readonly string[] _wheelNames = { "Wheel 1", "Wheel 2", "TURRET,NIKON", "6 POS NOSEPIECE", "Wheel 5", "Wheel 6" };
         private const int NosepieceWheel = 3;
         private readonly bool[] _shutterFitted = { true, true, true, false, false, false };
         private readonly bool[] _shutterOpen = new bool[6];
@@ -149,9 +149,7 @@ namespace Prior.SDK
                     _zPlanePoints.Add(args[0]);
                     return "0";
                 case "filter.fitted.get": return _filtersPerWheel[Wheel(args)] > 0 ? "1" : "0";
-                case "filter.name.get":
-                    int named = Wheel(args);
-                    return _filtersPerWheel[named] == 0 ? "" : _wheelNames[named] != "" ? _wheelNames[named] : "Wheel " + args[0];
+                case "filter.name.get": return _filtersPerWheel[Wheel(args)] > 0 ? _wheelNames[Wheel(args)] : "";
                 case "filter.filters-per-wheel.get": return _filtersPerWheel[Wheel(args)].ToString();
                 case "filter.position.get": return _filterPositions[Wheel(args)].ToString();
                 case "filter.home": _filterPositions[FittedWheel(args)] = 1; return "0";
