@@ -53,10 +53,6 @@ namespace GalroVex.Commands
                         break;
                 }
 
-                // Every call also clears the nosepiece home-on-start setting, whichever wheel was
-                // given.
-                _settings.NosepieceHomeOnStart = false;
-
             }
             catch
             {

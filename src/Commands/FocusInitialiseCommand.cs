@@ -41,8 +41,8 @@ namespace GalroVex.Commands
             err = _priorSDK.Cmd(String.Format("controller.z.encoder.window.set {0}", _settings.FocusEncoderWindow), ref userRx);
 
             // The servo window and the encoder and servo enable commands are sent only when the
-            // encoder window command returned a nonzero err.
-            if (err != 0)
+            // encoder window command succeeded.
+            if (err == 0)
             {
                 //Send bespoke serial communication to set servo window
                 err = _priorSDK.Cmd(String.Format("controller.z.servo.window.set {0}", _settings.FocusServoWindow), ref userRx);

@@ -18,6 +18,8 @@ namespace GalroVex.Commands
         {
             //find current nosepiece position
             err = _priorSDK.Cmd("controller.nosepiece.position.get", ref pos);
+            // A failed query or a non-numeric reply leaves the nosepiece where it is.
+            if (err != 0 || !Int32.TryParse(pos, out _)) return;
             //What is the position number of next nosepiece
             if (Int32.Parse(pos) >= nosepieceSize)
             {

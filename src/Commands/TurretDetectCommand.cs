@@ -41,6 +41,8 @@ namespace GalroVex.Commands
             filterNames.Add(_filterStore.CurrentFilter6Name);
             try
             {
+                // A turret found by an earlier run counts only if it is found again.
+                _turretService.TurretFitted(false);
                 // Slot numbers start at 1 to match the filter store names.
                 int i = 1;
                 foreach (string filterName in filterNames)
@@ -55,8 +57,7 @@ namespace GalroVex.Commands
                         }
 
                     }
-                    // The loop stops at the first match. If the store already reports the turret
-                    // as fitted, it stops after the first slot.
+                    // The loop stops at the first match.
                     if (_turretStore.IsTurretFitted)
                     {
                         break;

@@ -18,9 +18,10 @@ namespace GalroVex.Commands
         public override void Execute(object parameter)
         {
             err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
+            // A failed query or a non-numeric reply leaves the wheel where it is.
+            if (err != 0 || !int.TryParse(pos, out _)) return;
 
-            // A position at or above 6 wraps to 1. A non-numeric reply throws, and nothing catches
-            // it.
+            // A position at or above 6 wraps to 1.
             if (int.Parse(pos) >= turretSize)
             {
                 nextPos = 1;

@@ -18,8 +18,9 @@ namespace GalroVex.Commands
         public override void Execute(object parameter)
         {
             err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
-            // Position 1 wraps to 6, and higher positions go down by one. A non-numeric
-            // reply throws, and nothing catches it.
+            // A failed query or a non-numeric reply leaves the wheel where it is.
+            if (err != 0 || !int.TryParse(pos, out _)) return;
+            // Position 1 wraps to 6, and higher positions go down by one.
             if (int.Parse(pos) <= 1)
             {
                 prevPos = turretSize;

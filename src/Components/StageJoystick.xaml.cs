@@ -87,6 +87,9 @@ namespace GalroVex.Components
                 JoystickInput.X = joystickPosition.X / (joystickSize / 2);
                 JoystickInput.Y = joystickPosition.Y / (joystickSize / 2);
                 StageJoystickCommand.Execute(JoystickInput);
+                // Capturing now sends the mouse-up here even when it comes outside the window
+                // before the first tick.
+                Mouse.Capture(StageJoystickCanvas);
                 // Started only here, so capture polling runs only for the duration of a drag.
                 timer.Start();
             }

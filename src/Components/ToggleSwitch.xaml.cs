@@ -13,7 +13,7 @@ namespace GalroVex.Components
            DependencyProperty.Register("Command", typeof(ICommand), typeof(ToggleSwitch), new PropertyMetadata(default));
 
         public static readonly DependencyProperty EnabledProperty =
-            DependencyProperty.Register("Enabled", typeof(bool), typeof(ToggleSwitch), new PropertyMetadata(default));
+            DependencyProperty.Register("Enabled", typeof(bool), typeof(ToggleSwitch), new PropertyMetadata(default(bool), (d, e) => ((ToggleSwitch)d).updateComponent()));
 
         public ICommand Command
         {

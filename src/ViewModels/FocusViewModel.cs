@@ -253,6 +253,11 @@ namespace GalroVex.ViewModels
             {
                 FocusServoWindow = _defaultSettings.FocusServoWindow;
             }
+            FocusJogStepSize = FocusJogStepSize;
+            if (IsError(nameof(FocusJogStepSize)))
+            {
+                FocusJogStepSize = _defaultSettings.FocusJogStepSize;
+            }
         }
     }
 }

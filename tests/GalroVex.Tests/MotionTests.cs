@@ -96,6 +96,7 @@ namespace GalroVex.Tests
         {
             Settings settings = new SettingsService().Default(new Settings());
             settings.StageEncoderEnabled = false;
+            settings.FocusEncoderEnabled = false;
             StageInitialiseCommand stage = new StageInitialiseCommand(_sdk, settings);
             FocusInitialiseCommand focus = new FocusInitialiseCommand(_sdk, settings);
             stage.Execute(null);
@@ -104,6 +105,7 @@ namespace GalroVex.Tests
 
             ReadOut();
             Assert.False(_positionStore.XYEncoderFitted);
+            Assert.False(_positionStore.ZEncoderFitted);
         }
 
         [Fact]

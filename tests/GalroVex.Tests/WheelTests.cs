@@ -63,6 +63,10 @@ namespace GalroVex.Tests
             new NosepiecePrevCommand(_sdk).Execute(null);
             position.Execute(null);
             Assert.Equal(6, nosepieceStore.CurrentNosepiecePosition);
+
+            // With no controller connected the position can't be read, and nothing throws.
+            new NosepieceNextCommand(new SDK()).Execute(null);
+            new NosepiecePrevCommand(new SDK()).Execute(null);
         }
 
         [Fact]
@@ -74,14 +78,18 @@ namespace GalroVex.Tests
 
             new TurretPrevCommand(_sdk).Execute(null);
             Assert.Equal("6", Reply("controller.filter.position.get 1"));
+
+            new TurretNextCommand(new SDK()).Execute(null);
+            new TurretPrevCommand(new SDK()).Execute(null);
         }
 
         [Fact]
         public void FilterHomeOnStartSettingAndHomeReturnTheWheelToOne()
         {
             Settings settings = new SettingsService().Default(new Settings());
+            settings.NosepieceHomeOnStart = true;
             new FilterHomeOnStartCommand(_sdk, settings).Execute(new List<int> { 2, 1 });
-            Assert.True(settings.Filter2HomeOnStart);
+            Assert.True(settings.Filter2HomeOnStart && settings.NosepieceHomeOnStart);
 
             new FilterGoToCommand(_sdk).Execute(new List<int> { 2, 5 });
             FilterHomeCommand home = new FilterHomeCommand(_sdk);
