@@ -46,7 +46,8 @@ namespace GalroVex
             SetUpSDKCommand = new SetUpSDKCommand(priorSDK);
             NosepieceHomeCommand = new NosepieceHomeCommand(priorSDK);
             FilterHomeCommand = new FilterHomeCommand(priorSDK);
-            FilterDetectCommand = new FilterDetectCommand(priorSDK);
+            FilterStore filterStore = new FilterStore();
+            FilterDetectCommand = new FilterDetectCommand(priorSDK, filterStore, new FilterService(filterStore));
             TurretDetectCommand = new TurretDetectCommand(priorSDK);
             // Load runs after the commands are built but before dummyMode is read, so the saved
             // file decides which window opens.
@@ -57,7 +58,6 @@ namespace GalroVex
             DigitalReadOutStore digitalReadOutStore = new DigitalReadOutStore();
             ShuttersStore shuttersStore = new ShuttersStore();
             NosepieceStore nosepieceStore = new NosepieceStore();
-            FilterStore filterStore = new FilterStore();
             FilterMenuStore filterMenuStore = new FilterMenuStore();
             TurretStore turretStore = new TurretStore();
             StageModeStore stageModeStore = new StageModeStore();

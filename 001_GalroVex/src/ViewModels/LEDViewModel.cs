@@ -205,28 +205,28 @@ namespace GalroVex.ViewModels
         {
             //For each LED, get LED state and colour from the store using get, then set
             //the binding to the sdk using set
-            ledStore.CurrentLED1StateUpdated += (currentLEDState) => currentLED1State = currentLEDState;
+            ledStore.CurrentLED1StateUpdated += (currentLEDState) => { currentLED1State = currentLEDState; OnPropertyChanged(nameof(CurrentLED1State)); };
             // Subscriptions are made before the fields are seeded below, so the event raised for
             // LED 1 later in the constructor already reaches this instance's handler. The store
             // also holds this instance alive through these handlers.
-            ledStore.CurrentLED2StateUpdated += (currentLEDState) => currentLED2State = currentLEDState;
-            ledStore.CurrentLED3StateUpdated += (currentLEDState) => currentLED3State = currentLEDState;
-            ledStore.CurrentLED4StateUpdated += (currentLEDState) => currentLED4State = currentLEDState;
-            ledStore.CurrentLED5StateUpdated += (currentLEDState) => currentLED5State = currentLEDState;
-            ledStore.CurrentLED6StateUpdated += (currentLEDState) => currentLED6State = currentLEDState;
-            ledStore.CurrentLED7StateUpdated += (currentLEDState) => currentLED7State = currentLEDState;
-            ledStore.CurrentLED8StateUpdated += (currentLEDState) => currentLED8State = currentLEDState;
+            ledStore.CurrentLED2StateUpdated += (currentLEDState) => { currentLED2State = currentLEDState; OnPropertyChanged(nameof(CurrentLED2State)); };
+            ledStore.CurrentLED3StateUpdated += (currentLEDState) => { currentLED3State = currentLEDState; OnPropertyChanged(nameof(CurrentLED3State)); };
+            ledStore.CurrentLED4StateUpdated += (currentLEDState) => { currentLED4State = currentLEDState; OnPropertyChanged(nameof(CurrentLED4State)); };
+            ledStore.CurrentLED5StateUpdated += (currentLEDState) => { currentLED5State = currentLEDState; OnPropertyChanged(nameof(CurrentLED5State)); };
+            ledStore.CurrentLED6StateUpdated += (currentLEDState) => { currentLED6State = currentLEDState; OnPropertyChanged(nameof(CurrentLED6State)); };
+            ledStore.CurrentLED7StateUpdated += (currentLEDState) => { currentLED7State = currentLEDState; OnPropertyChanged(nameof(CurrentLED7State)); };
+            ledStore.CurrentLED8StateUpdated += (currentLEDState) => { currentLED8State = currentLEDState; OnPropertyChanged(nameof(CurrentLED8State)); };
 
             // Colour events overwrite the cached colour strings in the same way as the state
             // events above.
-            ledStore.CurrentLEDColour1Updated += (currentLEDColour) => currentLEDColour1 = currentLEDColour;
-            ledStore.CurrentLEDColour2Updated += (currentLEDColour) => currentLEDColour2 = currentLEDColour;
-            ledStore.CurrentLEDColour3Updated += (currentLEDColour) => currentLEDColour3 = currentLEDColour;
-            ledStore.CurrentLEDColour4Updated += (currentLEDColour) => currentLEDColour4 = currentLEDColour;
-            ledStore.CurrentLEDColour5Updated += (currentLEDColour) => currentLEDColour5 = currentLEDColour;
-            ledStore.CurrentLEDColour6Updated += (currentLEDColour) => currentLEDColour6 = currentLEDColour;
-            ledStore.CurrentLEDColour7Updated += (currentLEDColour) => currentLEDColour7 = currentLEDColour;
-            ledStore.CurrentLEDColour8Updated += (currentLEDColour) => currentLEDColour8 = currentLEDColour;
+            ledStore.CurrentLEDColour1Updated += (currentLEDColour) => { currentLEDColour1 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour1)); };
+            ledStore.CurrentLEDColour2Updated += (currentLEDColour) => { currentLEDColour2 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour2)); };
+            ledStore.CurrentLEDColour3Updated += (currentLEDColour) => { currentLEDColour3 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour3)); };
+            ledStore.CurrentLEDColour4Updated += (currentLEDColour) => { currentLEDColour4 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour4)); };
+            ledStore.CurrentLEDColour5Updated += (currentLEDColour) => { currentLEDColour5 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour5)); };
+            ledStore.CurrentLEDColour6Updated += (currentLEDColour) => { currentLEDColour6 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour6)); };
+            ledStore.CurrentLEDColour7Updated += (currentLEDColour) => { currentLEDColour7 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour7)); };
+            ledStore.CurrentLEDColour8Updated += (currentLEDColour) => { currentLEDColour8 = currentLEDColour; OnPropertyChanged(nameof(CurrentLEDColour8)); };
 
             // Read once from settings; after this, settings and these fields change independently.
             currentLED1Fitted = settings.LED1Fitted;

@@ -18,6 +18,12 @@ namespace GalroVex.ViewModels
         {
             this.navigationStore = navigationStore;
             this.priorSDK = priorSDK;
+            this.navigationStore.CurrentViewModelChanged += OnCurrentViewModelChanged;
+        }
+
+        private void OnCurrentViewModelChanged()
+        {
+            OnPropertyChanged(nameof(CurrentViewModel));
         }
     }
 }

@@ -108,14 +108,14 @@ namespace GalroVex.ViewModels
         public ShuttersViewModel(SDK priorSDK, GalroVex.Models.Settings settings, ShuttersStore shuttersStore)
         {
             //Update current shutter states from stores
-            shuttersStore.CurrentShutter1StateUpdated += (shutter1State) => currentShutter1State = shutter1State;
+            shuttersStore.CurrentShutter1StateUpdated += (shutter1State) => { currentShutter1State = shutter1State; OnPropertyChanged(nameof(CurrentShutter1State)); };
             // States stay false until the store raises an event or the command runs. The store
             // holds this instance through these handlers.
-            shuttersStore.CurrentShutter2StateUpdated += (shutter2State) => currentShutter2State = shutter2State;
-            shuttersStore.CurrentShutter3StateUpdated += (shutter3State) => currentShutter3State = shutter3State;
-            shuttersStore.CurrentShutter4StateUpdated += (shutter4State) => currentShutter4State = shutter4State;
-            shuttersStore.CurrentShutter5StateUpdated += (shutter5State) => currentShutter5State = shutter5State;
-            shuttersStore.CurrentShutter6StateUpdated += (shutter6State) => currentShutter6State = shutter6State;
+            shuttersStore.CurrentShutter2StateUpdated += (shutter2State) => { currentShutter2State = shutter2State; OnPropertyChanged(nameof(CurrentShutter2State)); };
+            shuttersStore.CurrentShutter3StateUpdated += (shutter3State) => { currentShutter3State = shutter3State; OnPropertyChanged(nameof(CurrentShutter3State)); };
+            shuttersStore.CurrentShutter4StateUpdated += (shutter4State) => { currentShutter4State = shutter4State; OnPropertyChanged(nameof(CurrentShutter4State)); };
+            shuttersStore.CurrentShutter5StateUpdated += (shutter5State) => { currentShutter5State = shutter5State; OnPropertyChanged(nameof(CurrentShutter5State)); };
+            shuttersStore.CurrentShutter6StateUpdated += (shutter6State) => { currentShutter6State = shutter6State; OnPropertyChanged(nameof(CurrentShutter6State)); };
 
 
             // Copied once; editing settings later does not change which shutters the command

@@ -1,7 +1,7 @@
 /*
  * Mirrors four TTL inputs and four TTL outputs from the TTL store into cached fields through the
- * store's events, and exposes one CommandTTL built over the SDK. The getters have no setters and
- * raise no notification, so the values change only through the store handlers.
+ * store's events, and exposes one CommandTTL built over the SDK. The getters have no setters, so
+ * the values change only through the store handlers, which announce each change.
  */
 using GalroVex.Commands;
 using GalroVex.Services;
@@ -76,14 +76,14 @@ namespace GalroVex.ViewModels
             _ttlStore = ttlStore;
             // Each of the eight events is wired to its own field, and the store keeps this
             // instance alive through these handlers.
-            _ttlStore.CurrentTTLInput1Updated += (ttlInput) => currentTTLInput1 = ttlInput;
-            _ttlStore.CurrentTTLInput2Updated += (ttlInput) => currentTTLInput2 = ttlInput;
-            _ttlStore.CurrentTTLInput3Updated += (ttlInput) => currentTTLInput3 = ttlInput;
-            _ttlStore.CurrentTTLInput4Updated += (ttlInput) => currentTTLInput4 = ttlInput;
-            _ttlStore.CurrentTTLOutput1Updated += (ttlOutput) => currentTTLOutput1 = ttlOutput;
-            _ttlStore.CurrentTTLOutput2Updated += (ttlOutput) => currentTTLOutput2 = ttlOutput;
-            _ttlStore.CurrentTTLOutput3Updated += (ttlOutput) => currentTTLOutput3 = ttlOutput;
-            _ttlStore.CurrentTTLOutput4Updated += (ttlOutput) => currentTTLOutput4 = ttlOutput;
+            _ttlStore.CurrentTTLInput1Updated += (ttlInput) => { currentTTLInput1 = ttlInput; OnPropertyChanged(nameof(CurrentTTLInput1)); };
+            _ttlStore.CurrentTTLInput2Updated += (ttlInput) => { currentTTLInput2 = ttlInput; OnPropertyChanged(nameof(CurrentTTLInput2)); };
+            _ttlStore.CurrentTTLInput3Updated += (ttlInput) => { currentTTLInput3 = ttlInput; OnPropertyChanged(nameof(CurrentTTLInput3)); };
+            _ttlStore.CurrentTTLInput4Updated += (ttlInput) => { currentTTLInput4 = ttlInput; OnPropertyChanged(nameof(CurrentTTLInput4)); };
+            _ttlStore.CurrentTTLOutput1Updated += (ttlOutput) => { currentTTLOutput1 = ttlOutput; OnPropertyChanged(nameof(CurrentTTLOutput1)); };
+            _ttlStore.CurrentTTLOutput2Updated += (ttlOutput) => { currentTTLOutput2 = ttlOutput; OnPropertyChanged(nameof(CurrentTTLOutput2)); };
+            _ttlStore.CurrentTTLOutput3Updated += (ttlOutput) => { currentTTLOutput3 = ttlOutput; OnPropertyChanged(nameof(CurrentTTLOutput3)); };
+            _ttlStore.CurrentTTLOutput4Updated += (ttlOutput) => { currentTTLOutput4 = ttlOutput; OnPropertyChanged(nameof(CurrentTTLOutput4)); };
 
             // The TTL command is given the SDK alone; the store is not passed to it.
             this.TTLCommand = new CommandTTL(

@@ -114,12 +114,13 @@ namespace GalroVex.ViewModels
         }
 
         /// <summary>
-        /// Re-announces CurrentTurretFilterNumber by itself; the per-slot first texts that compare
-        /// against this number are re-announced by the fitted and state handlers.
+        /// Re-announces CurrentTurretFilterNumber and every slot's texts, since the first texts
+        /// compare against this number.
         /// </summary>
         private void _filterStore_CurrentFilterNumberChanged()
         {
             OnPropertyChanged(nameof(CurrentTurretFilterNumber));
+            _filterStore_CurrentFilter1FittedChanged();
         }
 
         /// <summary>
@@ -164,6 +165,7 @@ namespace GalroVex.ViewModels
         /// </summary>
         private void _filterStore_CurrentFilter1FittedChanged()
         {
+            OnPropertyChanged(nameof(IsTurretFitted));
             OnPropertyChanged(nameof(Filter1Text1));
             OnPropertyChanged(nameof(Filter1Text2));
             OnPropertyChanged(nameof(Filter1Text3));

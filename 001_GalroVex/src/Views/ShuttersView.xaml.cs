@@ -23,8 +23,12 @@ namespace GalroVex.Views
         public static readonly DependencyProperty ShuttersCommandProperty =
         DependencyProperty.Register("ShuttersCommand", typeof(ICommand), typeof(ShuttersView));
         /// <summary>
-        /// An auto-property with its own backing field.
+        /// Reads and writes the registered property, so bindings and code see the same command.
         /// </summary>
-        public ICommand ShuttersCommand { get; set; }
+        public ICommand ShuttersCommand
+        {
+            get { return (ICommand)GetValue(ShuttersCommandProperty); }
+            set { SetValue(ShuttersCommandProperty, value); }
+        }
     }
 }

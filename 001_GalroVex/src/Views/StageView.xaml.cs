@@ -20,8 +20,8 @@ namespace GalroVex.Views
 
         public ICommand StageSISCommand
         {
-            get;
-            set;
+            get { return (ICommand)GetValue(StageSISCommandProperty); }
+            set { SetValue(StageSISCommandProperty, value); }
         }
     }
 }
