@@ -19,15 +19,15 @@ namespace GalroVex.Commands
             //find current nosepiece position
             err = _priorSDK.Cmd("controller.nosepiece.position.get", ref pos);
             // A failed query or a non-numeric reply leaves the nosepiece where it is.
-            if (err != 0 || !Int32.TryParse(pos, out _)) return;
+            if (err != 0 || !Int32.TryParse(pos, out int current)) return;
             //What is the position number of next nosepiece
-            if (Int32.Parse(pos) >= nosepieceSize)
+            if (current >= nosepieceSize)
             {
                 nextPos = 1;
             }
             else
             {
-                nextPos = Int32.Parse(pos) + 1;
+                nextPos = current + 1;
             }
             //move to next nosepiece position
             err = _priorSDK.Cmd(String.Format("controller.nosepiece.goto-position {0}", nextPos), ref userRx);

@@ -19,16 +19,16 @@ namespace GalroVex.Commands
         {
             err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
             // A failed query or a non-numeric reply leaves the wheel where it is.
-            if (err != 0 || !int.TryParse(pos, out _)) return;
+            if (err != 0 || !int.TryParse(pos, out int current)) return;
 
             // A position at or above 6 wraps to 1.
-            if (int.Parse(pos) >= turretSize)
+            if (current >= turretSize)
             {
                 nextPos = 1;
             }
             else
             {
-                nextPos = int.Parse(pos) + 1;
+                nextPos = current + 1;
             }
             err = _priorSDK.Cmd(string.Format("controller.filter.goto-position {0} {1}", 1, nextPos), ref userRx);
 

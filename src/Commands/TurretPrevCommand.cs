@@ -19,15 +19,15 @@ namespace GalroVex.Commands
         {
             err = _priorSDK.Cmd(string.Format("controller.filter.position.get {0}", 1), ref pos);
             // A failed query or a non-numeric reply leaves the wheel where it is.
-            if (err != 0 || !int.TryParse(pos, out _)) return;
+            if (err != 0 || !int.TryParse(pos, out int current)) return;
             // Position 1 wraps to 6, and higher positions go down by one.
-            if (int.Parse(pos) <= 1)
+            if (current <= 1)
             {
                 prevPos = turretSize;
             }
             else
             {
-                prevPos = int.Parse(pos) - 1;
+                prevPos = current - 1;
             }
             err = _priorSDK.Cmd(string.Format("controller.filter.goto-position {0} {1}", 1, prevPos), ref userRx);
 
