@@ -23,7 +23,7 @@ namespace GalroVex.Commands
             try
             {
                 string rx = ""; string encoderStageEnabled = ""; string encoderZEnabled = "";
-                bool checkBoxState = false; bool checkBoxStateZ = false;
+                bool xyEncoderFitted = false; bool zEncoderFitted = false;
 
                 err = _priorSDK.Cmd("controller.stage.encoder.enabled.get", ref encoderStageEnabled, false);
                 err = _priorSDK.Cmd("controller.z.encoder.enabled.get", ref encoderZEnabled, false);
@@ -32,20 +32,20 @@ namespace GalroVex.Commands
                 {
                     if (encoderStageEnabled == "1")
                     {
-                        checkBoxState = true;
+                        xyEncoderFitted = true;
                     }
                     else
                     {
-                        checkBoxState = false;
+                        xyEncoderFitted = false;
                     }
 
                     if (encoderZEnabled == "1")
                     {
-                        checkBoxStateZ = true;
+                        zEncoderFitted = true;
                     }
                     else
                     {
-                        checkBoxStateZ = false;
+                        zEncoderFitted = false;
                     }
                 }
                 catch
@@ -65,7 +65,7 @@ namespace GalroVex.Commands
                 err = _priorSDK.Cmd("controller.z.position.get", ref rx, false);
                 var zPosition = Int32.Parse(rx);
 
-                this._positionService.Position(xPosition, yPosition, zPosition, checkBoxState, checkBoxStateZ);
+                this._positionService.Position(xPosition, yPosition, zPosition, xyEncoderFitted, zEncoderFitted);
             }
             catch { }
         }

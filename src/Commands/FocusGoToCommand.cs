@@ -17,9 +17,9 @@ namespace GalroVex.Commands
         {
             try
             {
-                int strLength = (int)parameter;
+                int zPosition = (int)parameter;
                 //Send bespoke serial communication to Z drive
-                err = _priorSDK.Cmd(String.Format("controller.z.goto-position {0}", strLength), ref userRx);
+                err = _priorSDK.Cmd(String.Format("controller.z.goto-position {0}", zPosition), ref userRx);
 
             }
             catch

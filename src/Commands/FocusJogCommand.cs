@@ -44,19 +44,19 @@ namespace GalroVex.Commands
             }
 
             //calculate the direction 
-            int strLength = _zDirection * focusJogStepSize;
+            int zDistance = _zDirection * focusJogStepSize;
 
             //Send bespoke serial communication to Z drive
-            err = _priorSDK.Cmd(String.Format("controller.z.move-relative {0}", strLength), ref userRx, true);
+            err = _priorSDK.Cmd(String.Format("controller.z.move-relative {0}", zDistance), ref userRx, true);
 
             //Record direction of movement for colour determination
-            if (strLength > 0)
+            if (zDistance > 0)
             {
                 // RecordZMove keeps only the sign of the move, and LimitCommand reads it back
                 // through RecordMoveStore.
                 _recordMoveService.RecordZMove(1);
             }
-            else if (strLength < 0)
+            else if (zDistance < 0)
             {
                 _recordMoveService.RecordZMove(-1);
             }

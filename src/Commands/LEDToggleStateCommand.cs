@@ -30,7 +30,7 @@ namespace GalroVex.Commands
             try
             {
                 ledNumber = (int)parameter;
-                int onString;
+                int ledStateValue;
                 switch (ledNumber)
                 {
                     case 1:
@@ -79,13 +79,13 @@ namespace GalroVex.Commands
                 // The state is sent as 1 for on and 0 for off.
                 if (ledState == false)
                 {
-                    onString = 0;
+                    ledStateValue = 0;
                 }
                 else
                 {
-                    onString = 1;
+                    ledStateValue = 1;
                 }
-                err = _priorSDK.Cmd(String.Format("controller.led.state.set {0} {1}", ledNumber, onString), ref userRx);
+                err = _priorSDK.Cmd(String.Format("controller.led.state.set {0} {1}", ledNumber, ledStateValue), ref userRx);
                 // LEDService is updated with the new state whatever err returned.
                 _ledOnOffService.SetLEDState(ledNumber, ledState);
 

@@ -33,56 +33,56 @@ namespace GalroVex.Commands
 
                 // Becomes true only when the requested shutter is marked as fitted. Numbers
                 // outside 1 to 6, or shutters that are not fitted, send no command.
-                bool persistTimerActive = false;
+                bool shutterFitted = false;
                 switch (shutterNumber)
                 {
                     case 1:
                         if (_shuttersStore.CurrentShutter1Fitted)
                         {
                             shutterState = !_shuttersStore.CurrentShutter1State;
-                            persistTimerActive = true;
+                            shutterFitted = true;
                         }
                         break;
                     case 2:
                         if (_shuttersStore.CurrentShutter2Fitted)
                         {
                             shutterState = !_shuttersStore.CurrentShutter2State;
-                            persistTimerActive = true;
+                            shutterFitted = true;
                         }
                         break;
                     case 3:
                         if (_shuttersStore.CurrentShutter3Fitted)
                         {
                             shutterState = !_shuttersStore.CurrentShutter3State;
-                            persistTimerActive = true;
+                            shutterFitted = true;
                         }
                         break;
                     case 4:
                         if (_shuttersStore.CurrentShutter4Fitted)
                         {
                             shutterState = !_shuttersStore.CurrentShutter4State;
-                            persistTimerActive = true;
+                            shutterFitted = true;
                         }
                         break;
                     case 5:
                         if (_shuttersStore.CurrentShutter5Fitted)
                         {
                             shutterState = !_shuttersStore.CurrentShutter5State;
-                            persistTimerActive = true;
+                            shutterFitted = true;
                         }
                         break;
                     case 6:
                         if (_shuttersStore.CurrentShutter6Fitted)
                         {
                             shutterState = !_shuttersStore.CurrentShutter6State;
-                            persistTimerActive = true;
+                            shutterFitted = true;
                         }
                         break;
                 }
 
                 // shutterState is a field. It is only meaningful when a case above assigned it,
                 // which is what this flag guards.
-                if (persistTimerActive)
+                if (shutterFitted)
                 {
                     if (shutterState == true)
                     {

@@ -42,18 +42,18 @@ namespace GalroVex.Commands
             }
 
             // Direction times step size gives the signed distance. For example, -1 × 50 gives -50.
-            int xDirection = _xDirection * stageJogStepSize;
-            int yDirection = _yDirection * stageJogStepSize;
+            int xDistance = _xDirection * stageJogStepSize;
+            int yDistance = _yDirection * stageJogStepSize;
 
-            err = _priorSDK.Cmd(string.Format("controller.stage.move-relative {0} {1}", xDirection, yDirection), ref userRx);
+            err = _priorSDK.Cmd(string.Format("controller.stage.move-relative {0} {1}", xDistance, yDistance), ref userRx);
 
             // Only the sign of the move is recorded. A zero step records 0 even though a move
             // command was sent.
-            if (xDirection > 0)
+            if (xDistance > 0)
             {
                 _recordMoveService.RecordXMove(1);
             }
-            else if (xDirection < 0)
+            else if (xDistance < 0)
             {
                 _recordMoveService.RecordXMove(-1);
             }
@@ -62,11 +62,11 @@ namespace GalroVex.Commands
                 _recordMoveService.RecordXMove(0);
             }
 
-            if (yDirection > 0)
+            if (yDistance > 0)
             {
                 _recordMoveService.RecordYMove(1);
             }
-            else if (yDirection < 0)
+            else if (yDistance < 0)
             {
                 _recordMoveService.RecordYMove(-1);
             }
