@@ -118,8 +118,7 @@ namespace GalroVex
             // Ports are tried in the order GetComPort returns them, stopping at the first one
             // where set-up leaves COMPortConnected true. If none connects, start-up carries on
             // with the last port tried. An empty list tries nothing.
-            List<int> ports = new List<int>();
-            ports = _comService.GetComPort();
+            List<int> ports = _comService.GetComPort();
            
             foreach (int port in ports)
             {
@@ -139,7 +138,7 @@ namespace GalroVex
             //Settings - Load Default 
             _defaultSettings = _settingsService.Default(_defaultSettings);
 
-            //Settings - Loads from local .json file and initializes all settings to last state
+            //Settings - Loads from local .xml file and initializes all settings to last state
             _settings = _settingsService.Load(_settings, _defaultSettings);
             // The loaded state is written straight back, so the settings file exists after every
             // start.

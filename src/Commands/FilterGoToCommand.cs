@@ -15,10 +15,9 @@ namespace GalroVex.Commands
         /// </summary>
         public override void Execute(object parameter)
         {
-            List<int> outputArray = new List<int>() { };
-            outputArray = (List<int>)parameter;
-            int filterNumber = outputArray[0];
-            int filterPosition = outputArray[1];
+            List<int> parameterList = (List<int>)parameter;
+            int filterNumber = parameterList[0];
+            int filterPosition = parameterList[1];
             try
             {
                 err = _priorSDK.Cmd(string.Format("controller.filter.goto-position {0} {1}", filterNumber, filterPosition), ref userRx, true);

@@ -25,7 +25,6 @@ namespace GalroVex.Commands
         {
             try
             {
-                this.parameterList = new List<int>();
                 this.parameterList = (List<int>)parameter;
 
                 filterNumber = parameterList[0];

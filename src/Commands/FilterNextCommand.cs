@@ -23,7 +23,6 @@ namespace GalroVex.Commands
             try
             {
                 //Take position away from paramenter list
-                parameterList = new List<int>();
                 // The parameter must be a List<int> holding [turret number, number of positions].
                 // Anything else throws, and the catch ends the command without moving.
                 parameterList = (List<int>)parameter;

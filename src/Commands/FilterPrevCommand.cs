@@ -13,7 +13,6 @@ namespace GalroVex.Commands
         List<int> parameterList;
         int filterNumber;
         int filterSize;
-        string pos = "";
         string filterPosition = "";
 
         public FilterPrevCommand(SDK priorSDK)
@@ -27,7 +26,6 @@ namespace GalroVex.Commands
             try
             {
                 //Take position away from paramenter list
-                parameterList= new List<int>();
                 // The parameter must be a List<int> holding [turret number, number of positions].
                 // A non-numeric position reply makes Int32.Parse throw, and the catch skips the
                 // move.

@@ -20,14 +20,6 @@ namespace GalroVex.Commands
         }
 
 
-        string ledColour1;
-        string ledColour2;
-        string ledColour3;
-        string ledColour4;
-        string ledColour5;
-        string ledColour6;
-        string ledColour7;
-        string ledColour8;
         List<string> ledColourList;
 
 

@@ -18,7 +18,6 @@ namespace GalroVex.Commands
             try
             {
                 //Cast value as the list of ints to get led number and the intensity
-                ledList = new List<int>();
                 // The parameter must be a List<int> holding [channel, power]. A list that is
                 // shorter, or of another type, throws and is silently ignored.
                 ledList = (List<int>)parameter;
