@@ -21,7 +21,7 @@ namespace GalroVex.Commands
         {
             try
             {
-                List<int> xy_position = (List<int>)parameter;
+                List<int> xyPosition = (List<int>)parameter;
                 string xy = "";
 
                 err = _priorSDK.Cmd("controller.stage.position.get", ref xy, false);
@@ -34,14 +34,14 @@ namespace GalroVex.Commands
 
                 if (x == "")
                 {
-                    xy_position[0] = int.Parse(x);
+                    xyPosition[0] = int.Parse(x);
                 }
                 if (y == "")
                 {
-                    xy_position[1] = int.Parse(y);
+                    xyPosition[1] = int.Parse(y);
                 }
 
-                err = _priorSDK.Cmd(string.Format("controller.stage.goto-position {0} {1}", xy_position[0], xy_position[1]), ref userRx);
+                err = _priorSDK.Cmd(string.Format("controller.stage.goto-position {0} {1}", xyPosition[0], xyPosition[1]), ref userRx);
             }
             catch
             {

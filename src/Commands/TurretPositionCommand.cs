@@ -10,14 +10,14 @@ namespace GalroVex.Commands
     {
         private readonly Settings _settings;
 
-        string TurretPosition = "";
-        private readonly TurretService _TurretService;
+        string turretPosition = "";
+        private readonly TurretService _turretService;
 
-        public TurretPositionCommand(SDK priorSDK, Settings settings, TurretService TurretService)
+        public TurretPositionCommand(SDK priorSDK, Settings settings, TurretService turretService)
         {
             _priorSDK = priorSDK;
             _settings = settings;
-            _TurretService = TurretService;
+            _turretService = turretService;
         }
 
         public override void Execute(object parameter)

@@ -17,9 +17,9 @@ namespace GalroVex.Commands
             {
                 // The cast throws for anything that is not a boxed int, and the catch then skips
                 // the command.
-                int zplaneenabled = ((int)parameter);
+                int zPlaneEnabled = ((int)parameter);
 
-                err = _priorSDK.Cmd(string.Format("controller.z.plane.enabled.set {0}", zplaneenabled), ref userRx);
+                err = _priorSDK.Cmd(string.Format("controller.z.plane.enabled.set {0}", zPlaneEnabled), ref userRx);
 
             }
             catch

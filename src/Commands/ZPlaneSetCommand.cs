@@ -16,9 +16,9 @@ namespace GalroVex.Commands
             try
             {
                 // The parameter must be a boxed int. Anything else throws and is ignored.
-                int zplanenumber = ((int)parameter);
+                int zPlaneNumber = ((int)parameter);
 
-                err = _priorSDK.Cmd(string.Format("controller.z.plane.point.set {0}", zplanenumber), ref userRx);
+                err = _priorSDK.Cmd(string.Format("controller.z.plane.point.set {0}", zPlaneNumber), ref userRx);
 
             }
             catch

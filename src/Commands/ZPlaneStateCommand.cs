@@ -20,11 +20,11 @@ namespace GalroVex.Commands
         {
             try
             {
-                string zplanestate = "";
-                err = _priorSDK.Cmd("controller.z.plane.enabled.get", ref zplanestate);
+                string zPlaneState = "";
+                err = _priorSDK.Cmd("controller.z.plane.enabled.get", ref zPlaneState);
                 // Only the exact reply "1" counts as enabled. Any other reply, including a failed
                 // read that leaves the string empty, is reported as disabled.
-                if (zplanestate == "1")
+                if (zPlaneState == "1")
                 {
 
                     _stageModeService.SetZPlaneEnabled(true);

@@ -41,13 +41,13 @@ namespace GalroVex.Components
         {
             // The stage command receives [x, y] in that order, matching the list built in the
             // absolute go-to panel.
-            List<int> StageGoToZero = new List<int>();
-            StageGoToZero.Add(0);
-            StageGoToZero.Add(0);
+            List<int> stageGoToZero = new List<int>();
+            stageGoToZero.Add(0);
+            stageGoToZero.Add(0);
 
             if (StageGoToCommand != null)
             {
-                StageGoToCommand.Execute(StageGoToZero);
+                StageGoToCommand.Execute(stageGoToZero);
             }
 
             if (FocusGoToCommand != null)

@@ -62,23 +62,23 @@ namespace GalroVex.Components
         /// </summary>
         private void GoToAbsolute_Click(object sender, RoutedEventArgs e)
         {
-            List<int> DefaultStageGoToAbs = new List<int>();
+            List<int> stageGoToAbs = new List<int>();
 
             if (XGoTo.Text != "" && Int32.TryParse(XGoTo.Text, out int x))
             {
-                DefaultStageGoToAbs.Add(x);
+                stageGoToAbs.Add(x);
             }
 
             if (YGoTo.Text != "" && Int32.TryParse(YGoTo.Text, out int y))
             {
-                DefaultStageGoToAbs.Add(y);
+                stageGoToAbs.Add(y);
             }
 
             // Requires both X and Y; with one missing the list holds a single value and no stage
             // move is sent, since a lone value could not be told apart as X or Y.
-            if (StageGoToCommand != null && DefaultStageGoToAbs.Count == 2)
+            if (StageGoToCommand != null && stageGoToAbs.Count == 2)
             {
-                StageGoToCommand.Execute(DefaultStageGoToAbs);
+                StageGoToCommand.Execute(stageGoToAbs);
             }
 
             if (FocusGoToCommand != null && ZGoTo.Text != "" && Int32.TryParse(ZGoTo.Text, out int z))

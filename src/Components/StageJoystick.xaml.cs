@@ -14,12 +14,12 @@ namespace GalroVex.Components
     public partial class StageJoystick : UserControl
     {
         private const int joystickSize = 390;
-        private const int jostickEllipseSize = 20;
+        private const int joystickEllipseSize = 20;
         private bool joystickInUse;
         private DispatcherTimer timer;
         private Point canvasPosition;
         private Point joystickPosition;
-        private Point JoystickInput;
+        private Point joystickInput;
 
         private readonly Ellipse joystick = new Ellipse();
         public static readonly DependencyProperty StageJoystickCommandProperty =
@@ -36,13 +36,13 @@ namespace GalroVex.Components
             this.InitializeComponent();
 
             joystick.Stroke = SystemColors.WindowFrameBrush;
-            joystick.Width = jostickEllipseSize;
-            joystick.Height = jostickEllipseSize;
+            joystick.Width = joystickEllipseSize;
+            joystick.Height = joystickEllipseSize;
             joystick.Fill = new SolidColorBrush(Colors.White);
             // Integer maths gives (390 - 20) / 2 = 185, which puts the knob's centre at pad centre
             // 195.
-            Canvas.SetLeft(joystick, (joystickSize - jostickEllipseSize) / 2);
-            Canvas.SetTop(joystick, (joystickSize - jostickEllipseSize) / 2);
+            Canvas.SetLeft(joystick, (joystickSize - joystickEllipseSize) / 2);
+            Canvas.SetTop(joystick, (joystickSize - joystickEllipseSize) / 2);
             StageJoystickCanvas.Children.Add(joystick);
 
             timer = new DispatcherTimer();
@@ -84,9 +84,9 @@ namespace GalroVex.Components
                 // Dividing by the half-size (195) maps the clamped offset to the range -1 to 1.
                 // For example, canvas (292.5, 97.5) gives offset (97.5, 97.5), which gives input
                 // (0.5, 0.5).
-                JoystickInput.X = joystickPosition.X / (joystickSize / 2);
-                JoystickInput.Y = joystickPosition.Y / (joystickSize / 2);
-                StageJoystickCommand.Execute(JoystickInput);
+                joystickInput.X = joystickPosition.X / (joystickSize / 2);
+                joystickInput.Y = joystickPosition.Y / (joystickSize / 2);
+                StageJoystickCommand.Execute(joystickInput);
                 // Capturing now sends the mouse-up here even when it comes outside the window
                 // before the first tick.
                 Mouse.Capture(StageJoystickCanvas);
@@ -105,9 +105,9 @@ namespace GalroVex.Components
                 UpdateCanvas(StageJoystickCanvas, canvasPosition);
                 joystickPosition = ConvertPointCanvasToJoystick(canvasPosition, -joystickSize / 2);
                 DisplayJoystickPosition(joystickPosition);
-                JoystickInput.X = joystickPosition.X / (joystickSize / 2);
-                JoystickInput.Y = joystickPosition.Y / (joystickSize / 2);
-                StageJoystickCommand.Execute(JoystickInput);
+                joystickInput.X = joystickPosition.X / (joystickSize / 2);
+                joystickInput.Y = joystickPosition.Y / (joystickSize / 2);
+                StageJoystickCommand.Execute(joystickInput);
             }
         }
 
@@ -123,9 +123,9 @@ namespace GalroVex.Components
                 UpdateCanvas(StageJoystickCanvas, centerPosition);
                 joystickPosition = ConvertPointCanvasToJoystick(centerPosition, -joystickSize / 2);
                 DisplayJoystickPosition(joystickPosition);
-                JoystickInput.X = joystickPosition.X / (joystickSize / 2);
-                JoystickInput.Y = joystickPosition.Y / (joystickSize / 2);
-                StageJoystickCommand.Execute(JoystickInput);
+                joystickInput.X = joystickPosition.X / (joystickSize / 2);
+                joystickInput.Y = joystickPosition.Y / (joystickSize / 2);
+                StageJoystickCommand.Execute(joystickInput);
             }
         }
 
@@ -152,8 +152,8 @@ namespace GalroVex.Components
         {
             // Subtracts half the knob size so the knob's centre, not its corner, sits under the
             // pointer.
-            Canvas.SetLeft(joystick, canvasPosition.X - jostickEllipseSize / 2);
-            Canvas.SetTop(joystick, canvasPosition.Y - jostickEllipseSize / 2);
+            Canvas.SetLeft(joystick, canvasPosition.X - joystickEllipseSize / 2);
+            Canvas.SetTop(joystick, canvasPosition.Y - joystickEllipseSize / 2);
 
             // force joystick to forefront after redraw of region
             region.Children.Remove(joystick);

@@ -12,38 +12,38 @@ namespace GalroVex.Converters
         public object Convert(object[] values, Type targetType,
                               object parameter, System.Globalization.CultureInfo culture)
         {
-            bool IsBulbFitted;
-            bool IsBulbOn;
+            bool isBulbFitted;
+            bool isBulbOn;
             // The parameter must parse as an integer; null or non-numeric text throws.
-            int component = int.Parse(parameter.ToString());
+            int ledNumber = int.Parse(parameter.ToString());
 
-            string Output = string.Format("{0}: Not fitted", component);
+            string output = string.Format("{0}: Not fitted", ledNumber);
 
 
             // A missing or non-bool value, such as an unset binding, is treated as false rather
             // than throwing.
-            try { IsBulbFitted = (bool)values[0]; }
-            catch { IsBulbFitted = false; }
+            try { isBulbFitted = (bool)values[0]; }
+            catch { isBulbFitted = false; }
 
-            try { IsBulbOn = (bool)values[1]; }
-            catch { IsBulbOn = false; }
+            try { isBulbOn = (bool)values[1]; }
+            catch { isBulbOn = false; }
 
 
             // Not fitted overrides the on flag, so an unfitted LED always shows "Not fitted".
-            if (IsBulbFitted)
+            if (isBulbFitted)
             {
-                if (IsBulbOn)
+                if (isBulbOn)
                 {
                     // The trailing space pads "On" to the same length as "Off". For example,
-                    // component 2 gives "2: On " and "2: Off".
-                    Output = string.Format("{0}: On ", component);
+                    // LED 2 gives "2: On " and "2: Off".
+                    output = string.Format("{0}: On ", ledNumber);
                 }
                 else
                 {
-                    Output = string.Format("{0}: Off", component);
+                    output = string.Format("{0}: Off", ledNumber);
                 }
             }
-            return Output;
+            return output;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes,

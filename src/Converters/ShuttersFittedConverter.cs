@@ -15,8 +15,8 @@ namespace GalroVex.Converters
             bool fitted, open;
             // Throws if the parameter is missing or not an integer, so every binding must supply
             // one.
-            int shutternumber = Int32.Parse(parameter.ToString());
-            string result = $"{shutternumber}: Not fitted";
+            int shutterNumber = Int32.Parse(parameter.ToString());
+            string result = $"{shutterNumber}: Not fitted";
 
             // A value that is not a bool, such as an unset binding, counts as not fitted instead
             // of throwing.
@@ -43,11 +43,11 @@ namespace GalroVex.Converters
             {
                 if (open)
                 {
-                    result = $"{shutternumber}: Open ";
+                    result = $"{shutterNumber}: Open ";
                 }
                 else
                 {
-                    result = $"{shutternumber}: Closed";
+                    result = $"{shutterNumber}: Closed";
                 }
             }
 

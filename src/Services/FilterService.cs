@@ -72,7 +72,7 @@ namespace GalroVex.Services
         /// </summary>
         public void FilterFitted(int filterNumber, bool filterFitted)
         {
-            // Same one-to-ten mapping as ToggleFilter. The five switches must stay in step,
+            // Same one-to-six mapping as ToggleFilter. The five switches must stay in step,
             // because a slot missing from one switch is silently ignored by that method.
             switch (filterNumber)
             {
@@ -137,8 +137,8 @@ namespace GalroVex.Services
         }
 
         /// <summary>
-        /// Stores an integer size for one slot; for example, SizeOfFilter(7, 25) writes 25 to
-        /// CurrentSizeOfFilter7. No range check is made on the size.
+        /// Stores an integer size for one slot; for example, SizeOfFilter(5, 25) writes 25 to
+        /// CurrentSizeOfFilter5. No range check is made on the size.
         /// </summary>
         public void SizeOfFilter(int filterNumber, int sizeOfFilter)
         {

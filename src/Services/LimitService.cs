@@ -15,34 +15,34 @@ namespace GalroVex.Services
             _limitStore = limitStore;
         }
 
-        public void LimitXPlus(int XPlus)
+        public void LimitXPlus(int xPlus)
         {
-            _limitStore.CurrentXPlusLimitState = XPlus;
+            _limitStore.CurrentXPlusLimitState = xPlus;
         }
 
-        public void LimitXMinus(int XMinus)
+        public void LimitXMinus(int xMinus)
         {
-            _limitStore.CurrentXMinusLimitState = XMinus;
+            _limitStore.CurrentXMinusLimitState = xMinus;
         }
 
-        public void LimitYPlus(int YPlus)
+        public void LimitYPlus(int yPlus)
         {
-            _limitStore.CurrentYPlusLimitState = YPlus;
+            _limitStore.CurrentYPlusLimitState = yPlus;
         }
 
-        public void LimitYMinus(int YMinus)
+        public void LimitYMinus(int yMinus)
         {
-            _limitStore.CurrentYMinusLimitState = YMinus;
+            _limitStore.CurrentYMinusLimitState = yMinus;
         }
 
-        public void LimitZPlus(int ZPlus)
+        public void LimitZPlus(int zPlus)
         {
-            _limitStore.CurrentZPlusLimitState = ZPlus;
+            _limitStore.CurrentZPlusLimitState = zPlus;
         }
 
-        public void LimitZMinus(int ZMinus)
+        public void LimitZMinus(int zMinus)
         {
-            _limitStore.CurrentZMinusLimitState = ZMinus;
+            _limitStore.CurrentZMinusLimitState = zMinus;
         }
 
     }

@@ -21,13 +21,13 @@ namespace GalroVex.Services
         /// All five values are replaced on every call. A caller must supply the current encoder
         /// flags even when only the position changed.
         /// </summary>
-        public void Position(int positionX, int positionY, int positionZ, bool xyEncoderFitted, bool zEncoderFItted)
+        public void Position(int positionX, int positionY, int positionZ, bool xyEncoderFitted, bool zEncoderFitted)
         {
             _positionStore.CurrentPositionX = positionX;
             _positionStore.CurrentPositionY = positionY;
             _positionStore.CurrentPositionZ = positionZ;
             _positionStore.XYEncoderFitted = xyEncoderFitted;
-            _positionStore.ZEncoderFitted = zEncoderFItted;
+            _positionStore.ZEncoderFitted = zEncoderFitted;
         }
     }
 }

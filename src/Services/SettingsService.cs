@@ -153,7 +153,7 @@ namespace GalroVex.Services
         {
             // XmlSerializer maps public read/write properties by name. Renaming a Settings
             // property means an older file no longer fills that property.
-            XmlSerializer deserialiser = new XmlSerializer(typeof(Settings));
+            XmlSerializer serialiser = new XmlSerializer(typeof(Settings));
             if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso/Settings.xml"))
             {
                 // Opened read-only with read sharing, so other readers can open the file at the
@@ -163,7 +163,7 @@ namespace GalroVex.Services
                 {
                     // Elements missing from the file keep their default values from the Settings
                     // constructor, which means 0, false or null, not the values from Default.
-                    settings = (Settings)deserialiser.Deserialize(fs);
+                    settings = (Settings)serialiser.Deserialize(fs);
                 }
                 catch
                 {
@@ -179,9 +179,9 @@ namespace GalroVex.Services
                 // save the defaults to new settings file
                 System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso");
                 // StreamWriter creates the file, or truncates an existing one.
-                System.IO.TextWriter tw1 = new System.IO.StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso/Settings.xml");
-                deserialiser.Serialize(tw1, settings);
-                tw1.Close();
+                System.IO.TextWriter writer = new System.IO.StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso/Settings.xml");
+                serialiser.Serialize(writer, settings);
+                writer.Close();
             }
             return settings;
         }
@@ -192,11 +192,11 @@ namespace GalroVex.Services
         /// </summary>
         public void Save(Settings settings)
         {
-            XmlSerializer deserialiser = new XmlSerializer(typeof(Settings));
+            XmlSerializer serialiser = new XmlSerializer(typeof(Settings));
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso");
-            System.IO.TextWriter tw2 = new System.IO.StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso/Settings.xml");
-            deserialiser.Serialize(tw2, settings);
-            tw2.Close();
+            System.IO.TextWriter writer = new System.IO.StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Contoso/Settings.xml");
+            serialiser.Serialize(writer, settings);
+            writer.Close();
         }
     }
 }

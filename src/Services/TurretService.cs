@@ -13,9 +13,9 @@ namespace GalroVex.Services
     public class TurretService
     {
         public readonly TurretStore _turretStore;
-        public TurretService(TurretStore TurretStore)
+        public TurretService(TurretStore turretStore)
         {
-            _turretStore = TurretStore;
+            _turretStore = turretStore;
         }
         public void TurretFitted(bool isTurretFitted)
         {

@@ -152,7 +152,7 @@ namespace GalroVex.ViewModels
                 // The angle must lie between 0 and 90 degrees inclusive. The stage is initialised
                 // again only when the value is valid; an invalid angle is kept in the settings but
                 // not sent.
-                if (StageSkewAngle < 00.0 || StageSkewAngle > 90.0)
+                if (StageSkewAngle < 0.0 || StageSkewAngle > 90.0)
                 {
                     AddError("Invalid stage skew angle.", "StageSkewAngle");
                 }

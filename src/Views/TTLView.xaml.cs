@@ -10,8 +10,8 @@ namespace GalroVex.Views
     /// </summary>
     public partial class TTLView : UserControl
     {        
-        public List<bool?> ttlList_bool;
-        public List<int> ttlList_int;
+        public List<bool?> ttlBoolList;
+        public List<int> ttlIntList;
         public int ttlState;
 
         #region XAML
@@ -22,13 +22,13 @@ namespace GalroVex.Views
         #endregion
 
         #region Commands
-        public static readonly DependencyProperty TTLCommandPropertrty =
+        public static readonly DependencyProperty TTLCommandProperty =
             DependencyProperty.Register("TTLCommand", typeof(ICommand), typeof(TTLView));
 
         public ICommand TTLCommand
         {
-            get { return (ICommand)GetValue(TTLCommandPropertrty); }
-            set { SetValue(TTLCommandPropertrty, value); }
+            get { return (ICommand)GetValue(TTLCommandProperty); }
+            set { SetValue(TTLCommandProperty, value); }
         }
         #endregion
 
@@ -42,25 +42,25 @@ namespace GalroVex.Views
         {
             if (TTLCommand != null)
             {
-                ttlList_bool = new List<bool?>();
-                ttlList_int = new List<int>();
+                ttlBoolList = new List<bool?>();
+                ttlIntList = new List<int>();
 
-                ttlList_bool.Add(Output1.IsChecked);
-                ttlList_bool.Add(Output2.IsChecked);
-                ttlList_bool.Add(Output3.IsChecked);
-                ttlList_bool.Add(Output4.IsChecked);
+                ttlBoolList.Add(Output1.IsChecked);
+                ttlBoolList.Add(Output2.IsChecked);
+                ttlBoolList.Add(Output3.IsChecked);
+                ttlBoolList.Add(Output4.IsChecked);
 
                 for (int i = 0; i < 4; i++)
                 {
                     // Comparing with true maps both unchecked (false) and indeterminate (null) to
                     // 0.
-                    if (ttlList_bool[i] == true)
+                    if (ttlBoolList[i] == true)
                     {
-                        ttlList_int.Add(1);
+                        ttlIntList.Add(1);
                     }
                     else
                     {
-                        ttlList_int.Add(0);
+                        ttlIntList.Add(0);
                     }
                 }
 
@@ -69,7 +69,7 @@ namespace GalroVex.Views
                 // Output1 and Output3 checked give 1 | 4 = 5.
                 for (int i = 0; i < 4; i++)
                 {
-                    ttlState |= ttlList_int[i] << i;
+                    ttlState |= ttlIntList[i] << i;
                 }
                 // The mask is passed boxed as the command parameter, so the receiving command must
                 // unpack an int.
