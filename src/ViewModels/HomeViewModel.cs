@@ -40,7 +40,7 @@ namespace GalroVex.ViewModels
         private readonly FilterService _filterService;
         private readonly MeasureService _measureService;
         private readonly DevicesFittedService _devicesFittedService;
-        private readonly CommandScheduler commandScheduler;
+        private readonly CommandScheduler _commandScheduler;
 
         //Properties
 
@@ -412,7 +412,7 @@ namespace GalroVex.ViewModels
             // The scheduler is given the same store instances the properties below read from. Any
             // value it writes into those stores reaches the view through the change handlers
             // subscribed next. Replacing a store here with a new instance would break that link.
-            commandScheduler = new CommandScheduler(priorSDK, _settings, _limitService, _recordMoveStore, _positionService, _ledStore, _filterStore, _nosepieceStore, _ttlStore, _shuttersStore, _turretStore, _stageModeStore);
+            _commandScheduler = new CommandScheduler(priorSDK, _settings, _limitService, _recordMoveStore, _positionService, _ledStore, _filterStore, _nosepieceStore, _ttlStore, _shuttersStore, _turretStore, _stageModeStore);
 
             // Each store event is forwarded as PropertyChanged for the matching property so that
             // bindings re-read it. The getters above go straight to the store and keep no copy, so
