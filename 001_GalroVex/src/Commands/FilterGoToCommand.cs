@@ -13,11 +13,11 @@ namespace GalroVex.Commands
 
         public override void Execute(object parameter)
         {
-            int PARMFilterControl = 2;
+            int filterNumber = 2;
 
             sessionID = _norroVan.GetSessionID();
 
-            err = _norroVan.filter.FilterMove(sessionID, SDK.CommandType.GoToFilterToNumberSet, PARMFilterControl);
+            err = _norroVan.filter.FilterMove(sessionID, SDK.CommandType.GoToFilterToNumberSet, filterNumber);
         }
     }
 }

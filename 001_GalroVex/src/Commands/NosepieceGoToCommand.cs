@@ -13,13 +13,11 @@ namespace GalroVex.Commands
 
         public override void Execute(object parameter)
         {
-            int PARMNosepieceSet;
-
-            PARMNosepieceSet = 3;
+            int nosepiecePosition = 3;
 
             sessionID = _norroVan.GetSessionID();
 
-            err = _norroVan.nosepiece.NosepieceMove(sessionID, SDK.CommandType.GoToNosepieceToPosition, PARMNosepieceSet);
+            err = _norroVan.nosepiece.NosepieceMove(sessionID, SDK.CommandType.GoToNosepieceToPosition, nosepiecePosition);
         }
     }
 }

@@ -66,12 +66,12 @@ namespace GalroVex.ViewModels
             _filterStore.CurrentFilter6StateChanged += _filterStore_CurrentFilter6StateChanged;
 
             // A position change affects only the third text of the matching slot.
-            _filterStore.CurrentFilter1PositionChanged += _filterStore_CurrentFilter1PositionChanged; ;
-            _filterStore.CurrentFilter2PositionChanged += _filterStore_CurrentFilter2PositionChanged; ;
-            _filterStore.CurrentFilter3PositionChanged += _filterStore_CurrentFilter3PositionChanged; ;
-            _filterStore.CurrentFilter4PositionChanged += _filterStore_CurrentFilter4PositionChanged; ;
-            _filterStore.CurrentFilter5PositionChanged += _filterStore_CurrentFilter5PositionChanged; ;
-            _filterStore.CurrentFilter6PositionChanged += _filterStore_CurrentFilter6PositionChanged; ;
+            _filterStore.CurrentFilter1PositionChanged += _filterStore_CurrentFilter1PositionChanged;
+            _filterStore.CurrentFilter2PositionChanged += _filterStore_CurrentFilter2PositionChanged;
+            _filterStore.CurrentFilter3PositionChanged += _filterStore_CurrentFilter3PositionChanged;
+            _filterStore.CurrentFilter4PositionChanged += _filterStore_CurrentFilter4PositionChanged;
+            _filterStore.CurrentFilter5PositionChanged += _filterStore_CurrentFilter5PositionChanged;
+            _filterStore.CurrentFilter6PositionChanged += _filterStore_CurrentFilter6PositionChanged;
 
             // Name changes are routed to the same third text of each slot as position changes;
             // that text's getter reads the position string.

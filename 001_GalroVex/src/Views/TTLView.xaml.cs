@@ -18,15 +18,14 @@ namespace GalroVex.Views
         /// <summary>
         /// Nullable entries allow null as a third value besides true and false.
         /// </summary>
-        public List<bool?> ttlList_bool;
-        public List<int> ttlList_int;
+        public List<bool?> ttlBoolList;
+        public List<int> ttlIntList;
         public int ttlState;
         
         /// <summary>
-        /// The field name differs from the registered name, and XAML binds to the registered name,
-        /// TTLCommand.
+        /// XAML binds to the registered name, TTLCommand.
         /// </summary>
-        public static readonly DependencyProperty TTLCommandPropertrty =
+        public static readonly DependencyProperty TTLCommandProperty =
         DependencyProperty.Register("TTLCommand", typeof(ICommand), typeof(TTLView));
 
         public ICommand TTLCommand
